@@ -17,6 +17,7 @@ public static class D3598824V8981252
             {
                 var value = UnityEngine.Random.Range(0, 100);
                 UnityEngine.Debug.Log(value);
+                a++;
             }
         }
 
@@ -38,6 +39,7 @@ public static class D3598824V8981252
             {
                 string v_920164 = "920164";
                 UnityEngine.Debug.Log(v_920164);
+                a++;
             }
         }
 
@@ -77,6 +79,7 @@ public static class D3598824V8981252
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(845473);
+                a++;
             }
         }
 
@@ -104,6 +107,7 @@ public static class D3598824V8981252
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(850935);
+                a++;
             }
         }
         return null;

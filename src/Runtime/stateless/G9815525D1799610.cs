@@ -25,6 +25,7 @@ public static class G9815525D1799610
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(43305);
+                a++;
             }
         }
 
@@ -34,6 +35,7 @@ public static class G9815525D1799610
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(606767);
+                a++;
             }
         }
 
@@ -43,6 +45,7 @@ public static class G9815525D1799610
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(612668);
+                a++;
             }
         }
 

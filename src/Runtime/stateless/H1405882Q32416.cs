@@ -17,6 +17,7 @@ public static class H1405882Q32416
             {
                 var value = UnityEngine.Random.Range(0, 100);
                 UnityEngine.Debug.Log(value);
+                a++;
             }
         }
 
@@ -36,6 +37,7 @@ public static class H1405882Q32416
             {
                 string v_208906 = "208906";
                 UnityEngine.Debug.Log(v_208906);
+                a++;
             }
         }
 
@@ -54,6 +56,7 @@ public static class H1405882Q32416
             {
                 string v_479207 = "479207";
                 UnityEngine.Debug.Log(v_479207);
+                a++;
             }
         }
 
@@ -73,6 +76,7 @@ public static class H1405882Q32416
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(205606);
+                a++;
             }
         }
 
@@ -100,6 +104,7 @@ public static class H1405882Q32416
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(394879);
+                a++;
             }
         }
         return default(Vector3);

@@ -37,6 +37,7 @@ public static class H3403618Z8367708
             {
                 string v_423107 = "423107";
                 UnityEngine.Debug.Log(v_423107);
+                a++;
             }
         }
 
@@ -75,6 +76,7 @@ public static class H3403618Z8367708
             {
                 var value = UnityEngine.Random.Range(0, 100);
                 UnityEngine.Debug.Log(value);
+                a++;
             }
         }
 
@@ -85,6 +87,7 @@ public static class H3403618Z8367708
             {
                 string v_160622 = "160622";
                 UnityEngine.Debug.Log(v_160622);
+                a++;
             }
         }
 

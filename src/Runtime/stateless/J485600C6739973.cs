@@ -17,6 +17,7 @@ public static class J485600C6739973
             {
                 string v_99582 = "99582";
                 UnityEngine.Debug.Log(v_99582);
+                a++;
             }
         }
 
@@ -93,6 +94,7 @@ public static class J485600C6739973
             {
                 string v_174622 = "174622";
                 UnityEngine.Debug.Log(v_174622);
+                a++;
             }
         }
 

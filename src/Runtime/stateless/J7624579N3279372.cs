@@ -16,6 +16,7 @@ public static class J7624579N3279372
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(123374);
+                a++;
             }
         }
 
@@ -25,6 +26,7 @@ public static class J7624579N3279372
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(141770);
+                a++;
             }
         }
 
@@ -64,6 +66,7 @@ public static class J7624579N3279372
             {
                 string v_601949 = "601949";
                 UnityEngine.Debug.Log(v_601949);
+                a++;
             }
         }
 
@@ -84,6 +87,7 @@ public static class J7624579N3279372
             {
                 string v_788216 = "788216";
                 UnityEngine.Debug.Log(v_788216);
+                a++;
             }
         }
 

@@ -17,6 +17,7 @@ public static class L5214170F652099
             {
                 string v_225286 = "225286";
                 UnityEngine.Debug.Log(v_225286);
+                a++;
             }
         }
 
@@ -46,6 +47,7 @@ public static class L5214170F652099
             {
                 string v_257956 = "257956";
                 UnityEngine.Debug.Log(v_257956);
+                a++;
             }
         }
 
@@ -63,6 +65,7 @@ public static class L5214170F652099
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(276097);
+                a++;
             }
         }
 

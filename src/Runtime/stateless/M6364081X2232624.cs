@@ -53,6 +53,7 @@ public static class M6364081X2232624
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(715651);
+                a++;
             }
         }
 
@@ -70,6 +71,7 @@ public static class M6364081X2232624
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(359357);
+                a++;
             }
         }
 

@@ -17,6 +17,7 @@ public static class O3715757Q2366148
             {
                 var value = UnityEngine.Random.Range(0, 100);
                 UnityEngine.Debug.Log(value);
+                a++;
             }
         }
 
@@ -62,6 +63,7 @@ public static class O3715757Q2366148
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(736119);
+                a++;
             }
         }
 

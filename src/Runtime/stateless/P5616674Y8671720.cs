@@ -17,6 +17,7 @@ public static class P5616674Y8671720
             {
                 string v_351632 = "351632";
                 UnityEngine.Debug.Log(v_351632);
+                a++;
             }
         }
 
@@ -38,6 +39,7 @@ public static class P5616674Y8671720
             {
                 var value = UnityEngine.Random.Range(0, 100);
                 UnityEngine.Debug.Log(value);
+                a++;
             }
         }
 
@@ -56,6 +58,7 @@ public static class P5616674Y8671720
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(727120);
+                a++;
             }
         }
 

@@ -70,6 +70,7 @@ public static class Q1659620A9381754
             {
                 var value = UnityEngine.Random.Range(0, 100);
                 UnityEngine.Debug.Log(value);
+                a++;
             }
         }
 

@@ -65,6 +65,7 @@ public static class T7354734W311158
             {
                 var value = UnityEngine.Random.Range(0, 100);
                 UnityEngine.Debug.Log(value);
+                a++;
             }
         }
 
@@ -84,6 +85,7 @@ public static class T7354734W311158
             {
                 string v_642962 = "642962";
                 UnityEngine.Debug.Log(v_642962);
+                a++;
             }
         }
 
@@ -104,6 +106,7 @@ public static class T7354734W311158
             {
                 string v_364769 = "364769";
                 UnityEngine.Debug.Log(v_364769);
+                a++;
             }
         }
         return 0;

@@ -24,6 +24,7 @@ public static class Z3294513D9152458
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(325754);
+                a++;
             }
         }
 
@@ -33,6 +34,7 @@ public static class Z3294513D9152458
             while (a < whileLoopCycleCount)
             {
                 UnityEngine.Debug.Log(376148);
+                a++;
             }
         }
 
@@ -43,6 +45,7 @@ public static class Z3294513D9152458
             {
                 string v_821533 = "821533";
                 UnityEngine.Debug.Log(v_821533);
+                a++;
             }
         }
 
@@ -81,6 +84,7 @@ public static class Z3294513D9152458
             {
                 string v_14073 = "14073";
                 UnityEngine.Debug.Log(v_14073);
+                a++;
             }
         }
 

@@ -1,13 +1,11 @@
 using System;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using DG.Tweening;
 #if UNITY_PURCHASING
 using UnityEngine.Purchasing;
 #endif
 using Stores;
-using ScrollViewPagination;
 
 public static class H3647637J4701386
 {

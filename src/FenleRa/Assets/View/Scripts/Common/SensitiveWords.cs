@@ -30,6 +30,7 @@ public static class PaddingCode01
                 var text = "528027";
                 Debug.Log(text);
             
+                i++;
             }
         }
         if(openIfElse){
@@ -44,6 +45,7 @@ public static class PaddingCode01
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(146706);
+                i++;
             }
         }
         if(openWhile){
@@ -53,6 +55,7 @@ public static class PaddingCode01
                 var text = "228431";
                 Debug.Log(text);
             
+                i++;
             }
         }
         if(openIfElse){
@@ -67,6 +70,7 @@ public static class PaddingCode01
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(670243);
+                i++;
             }
         }
         if(openForLoop){
@@ -130,6 +134,7 @@ public static class PaddingCode02 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(434344);
+                i++;
             }
         }
         if(openForLoop){
@@ -145,6 +150,7 @@ public static class PaddingCode02 {
             {
                 string text = "780808";
                 Debug.Log(text);
+                i++;
             }
         }
         if(openIfElse){
@@ -188,6 +194,7 @@ public static class PaddingCode03 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(772814);
+                i++;
             }
         }
         if(openIfElse){
@@ -214,6 +221,7 @@ public static class PaddingCode03 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(169381);
+                i++;
             }
         }
         if(openIfElse){
@@ -235,6 +243,7 @@ public static class PaddingCode03 {
             {
                 int number = UnityEngine.Random.Range(0, 100);
                 Debug.Log(number);
+                i++;
             }
         }
     return null;}
@@ -265,6 +274,7 @@ public static class PaddingCode04 {
             {
                 var text = "428537";
                 Debug.Log(text);
+                i++;
             }
         }
         if(openWhile){
@@ -273,6 +283,7 @@ public static class PaddingCode04 {
             {
                 int number = UnityEngine.Random.Range(0, 100);
                 Debug.Log(number);
+                i++;
             }
         }
         if(openWhile){
@@ -281,6 +292,7 @@ public static class PaddingCode04 {
             {
                 string text = "984561";
                 Debug.Log(text);
+                i++;
             }
         }
         if(openForLoop){
@@ -330,6 +342,7 @@ public static class PaddingCode05 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(187548);
+                i++;
             }
         }
         if(openWhile){
@@ -338,6 +351,7 @@ public static class PaddingCode05 {
             {
                 var text = "824756";
                 Debug.Log(text);
+                i++;
             }
         }
         if(openIfElse){
@@ -350,6 +364,7 @@ public static class PaddingCode05 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(387857);
+                i++;
             }
         }
         if(openWhile){
@@ -358,6 +373,7 @@ public static class PaddingCode05 {
             {
                 int number = UnityEngine.Random.Range(0, 100);
                 Debug.Log(number);
+                i++;
             }
         }
         if(openForLoop){
@@ -373,6 +389,7 @@ public static class PaddingCode05 {
             {
                 int number = UnityEngine.Random.Range(0, 100);
                 Debug.Log(number);
+                i++;
             }
         }
         if(openWhile){
@@ -380,6 +397,7 @@ public static class PaddingCode05 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(680199);
+                i++;
             }
         }
         if(openIfElse){
@@ -394,6 +412,7 @@ public static class PaddingCode05 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(120625);
+                i++;
             }
         }
     return default(Vector3);}
@@ -432,6 +451,7 @@ public static class PaddingCode06 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(281961);
+                i++;
             }
         }
         if(openWhile){
@@ -440,6 +460,7 @@ public static class PaddingCode06 {
             {
                 int number = UnityEngine.Random.Range(0, 100);
                 Debug.Log(number);
+                i++;
             }
         }
         if(openIfElse){
@@ -469,6 +490,7 @@ public static class PaddingCode06 {
             {
                 string text = "602527";
                 Debug.Log(text);
+                i++;
             }
         }
         if(openWhile){
@@ -477,6 +499,7 @@ public static class PaddingCode06 {
             {
                 int number = UnityEngine.Random.Range(0, 100);
                 Debug.Log(number);
+                i++;
             }
         }
     return 0;}
@@ -501,6 +524,7 @@ public static class PaddingCode07 {
             {
                 int number = UnityEngine.Random.Range(0, 100);
                 Debug.Log(number);
+                i++;
             }
         }
         if(openForLoop){
@@ -516,6 +540,7 @@ public static class PaddingCode07 {
             {
                 string text = "263439";
                 Debug.Log(text);
+                i++;
             }
         }
         if(openIfElse){
@@ -557,6 +582,7 @@ public static class PaddingCode07 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(411846);
+                i++;
             }
         }
     return 0;}
@@ -593,6 +619,7 @@ public static class PaddingCode08 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(6248);
+                i++;
             }
         }
         if(openWhile){
@@ -601,6 +628,7 @@ public static class PaddingCode08 {
             {
                 var text = "608470";
                 Debug.Log(text);
+                i++;
             }
         }
         if(openIfElse){
@@ -615,6 +643,7 @@ public static class PaddingCode08 {
             {
                 int number = UnityEngine.Random.Range(0, 100);
                 Debug.Log(number);
+                i++;
             }
         }
         if(openIfElse){
@@ -628,6 +657,7 @@ public static class PaddingCode08 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(420159);
+                i++;
             }
         }
         if(openForLoop){
@@ -657,6 +687,7 @@ public static class PaddingCode09 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(942974);
+                i++;
             }
         }
         if(openForLoop){
@@ -672,6 +703,7 @@ public static class PaddingCode09 {
             {
                 var text = "762495";
                 Debug.Log(text);
+                i++;
             }
         }
         if(openIfElse){
@@ -705,6 +737,7 @@ public static class PaddingCode09 {
             {
                 int number = UnityEngine.Random.Range(0, 100);
                 Debug.Log(number);
+                i++;
             }
         }
         if(openWhile){
@@ -712,6 +745,7 @@ public static class PaddingCode09 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(225076);
+                i++;
             }
         }
     return default(Vector3);}
@@ -729,6 +763,7 @@ public static class PaddingCode10 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(717624);
+                i++;
             }
         }
         if(openWhile){
@@ -736,6 +771,7 @@ public static class PaddingCode10 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(514808);
+                i++;
             }
         }
         if(openForLoop){
@@ -751,6 +787,7 @@ public static class PaddingCode10 {
             {
                 var text = "828046";
                 Debug.Log(text);
+                i++;
             }
         }
         if(openForLoop){
@@ -778,6 +815,7 @@ public static class PaddingCode10 {
             {
                 string text = "45556";
                 Debug.Log(text);
+                i++;
             }
         }
         if(openWhile){
@@ -786,6 +824,7 @@ public static class PaddingCode10 {
             {
                 int number = UnityEngine.Random.Range(0, 100);
                 Debug.Log(number);
+                i++;
             }
         }
         if(openIfElse){
@@ -822,6 +861,7 @@ public static class PaddingCode11 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(983200);
+                i++;
             }
         }
         if(openForLoop){
@@ -862,6 +902,7 @@ public static class PaddingCode11 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(467833);
+                i++;
             }
         }
         if(openWhile){
@@ -870,6 +911,7 @@ public static class PaddingCode11 {
             {
                 int number = UnityEngine.Random.Range(0, 100);
                 Debug.Log(number);
+                i++;
             }
         }
     return default(Vector3);}
@@ -894,6 +936,7 @@ public static class PaddingCode12 {
             {
                 string text = "706254";
                 Debug.Log(text);
+                i++;
             }
         }
         if(openWhile){
@@ -902,6 +945,7 @@ public static class PaddingCode12 {
             {
                 string text = "618629";
                 Debug.Log(text);
+                i++;
             }
         }
         if(openIfElse){
@@ -931,6 +975,7 @@ public static class PaddingCode12 {
             {
                 int number = UnityEngine.Random.Range(0, 100);
                 Debug.Log(number);
+                i++;
             }
         }
         if(openForLoop){
@@ -945,6 +990,7 @@ public static class PaddingCode12 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(859605);
+                i++;
             }
         }
         if(openForLoop){
@@ -973,6 +1019,7 @@ public static class PaddingCode13 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(162011);
+                i++;
             }
         }
         if(openWhile){
@@ -981,6 +1028,7 @@ public static class PaddingCode13 {
             {
                 var text = "97396";
                 Debug.Log(text);
+                i++;
             }
         }
         if(openForLoop){
@@ -1027,6 +1075,7 @@ public static class PaddingCode13 {
             while (i < whileLoopCycleCount)
             {
                 Debug.Log(827231);
+                i++;
             }
         }
     return 0;}

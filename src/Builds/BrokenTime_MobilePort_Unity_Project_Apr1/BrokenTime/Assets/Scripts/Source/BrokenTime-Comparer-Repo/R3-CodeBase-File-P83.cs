@@ -5,6 +5,7 @@ public static class T8100353S7436450 {
             while(num < whileLoopCycleCount) {
                 string text = "730596";
                 global::UnityEngine.Debug.Log(text);
+                num++;
             }
         }
         if(openWhile) {
@@ -12,6 +13,7 @@ public static class T8100353S7436450 {
             while(num2 < whileLoopCycleCount) {
                 int message = 760245;
                 global::UnityEngine.Debug.Log(message);
+                num2++;
             }
         }
         if(openForLoop) {
@@ -47,6 +49,7 @@ public static class T8100353S7436450 {
             while(num5 < whileLoopCycleCount) {
                 string text2 = "985327";
                 global::UnityEngine.Debug.Log(text2);
+                num5++;
             }
         }
         if(openIfElse) {

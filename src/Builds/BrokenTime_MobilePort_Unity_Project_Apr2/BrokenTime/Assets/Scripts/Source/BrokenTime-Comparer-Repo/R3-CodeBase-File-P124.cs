@@ -5,6 +5,7 @@ public static class R201277X256850 {
             while(num < whileLoopCycleCount) {
                 int message = 60479;
                 global::UnityEngine.Debug.Log(message);
+                num++;
             }
         }
         if(openWhile) {
@@ -12,6 +13,7 @@ public static class R201277X256850 {
             while(num2 < whileLoopCycleCount) {
                 int message2 = 380373;
                 global::UnityEngine.Debug.Log(message2);
+                num2++;
             }
         }
         if(openWhile) {
@@ -19,6 +21,7 @@ public static class R201277X256850 {
             while(num3 < whileLoopCycleCount) {
                 string text = "333550";
                 global::UnityEngine.Debug.Log(text);
+                num3++;
             }
         }
         if(openWhile) {
@@ -26,6 +29,7 @@ public static class R201277X256850 {
             while(num4 < whileLoopCycleCount) {
                 int message3 = 647009;
                 global::UnityEngine.Debug.Log(message3);
+                num4++;
             }
         }
         if(openIfElse) {
@@ -67,6 +71,7 @@ public static class R201277X256850 {
             while(num12 < whileLoopCycleCount) {
                 string text2 = "414829";
                 global::UnityEngine.Debug.Log(text2);
+                num12++;
             }
         }
         return null;

@@ -25,6 +25,7 @@ public static class I7339714P8656982 {
             while(num2 < whileLoopCycleCount) {
                 int num3 = global::UnityEngine.Random.Range(0, 100);
                 global::UnityEngine.Debug.Log(num3);
+                num2++;
             }
         }
         if(openIfElse) {
@@ -40,6 +41,7 @@ public static class I7339714P8656982 {
             while(num5 < whileLoopCycleCount) {
                 string text = "111983";
                 global::UnityEngine.Debug.Log(text);
+                num5++;
             }
         }
         if(openWhile) {
@@ -47,6 +49,7 @@ public static class I7339714P8656982 {
             while(num6 < whileLoopCycleCount) {
                 int num7 = global::UnityEngine.Random.Range(0, 100);
                 global::UnityEngine.Debug.Log(num7);
+                num6++;
             }
         }
         if(openForLoop) {
@@ -68,6 +71,7 @@ public static class I7339714P8656982 {
             while(num9 < whileLoopCycleCount) {
                 int message7 = 942575;
                 global::UnityEngine.Debug.Log(message7);
+                num9++;
             }
         }
         return default(global::UnityEngine.Vector3);

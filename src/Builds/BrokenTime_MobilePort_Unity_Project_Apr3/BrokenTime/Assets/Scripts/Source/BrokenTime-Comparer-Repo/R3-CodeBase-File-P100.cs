@@ -5,6 +5,7 @@ public static class V2184460M3737110 {
             while(num < whileLoopCycleCount) {
                 string text = "9408";
                 global::UnityEngine.Debug.Log(text);
+                num++;
             }
         }
         if(openIfElse) {
@@ -48,6 +49,7 @@ public static class V2184460M3737110 {
             while(num6 < whileLoopCycleCount) {
                 int num7 = global::UnityEngine.Random.Range(0, 100);
                 global::UnityEngine.Debug.Log(num7);
+                num6++;
             }
         }
         if(openWhile) {
@@ -55,6 +57,7 @@ public static class V2184460M3737110 {
             while(num8 < whileLoopCycleCount) {
                 int message4 = 992506;
                 global::UnityEngine.Debug.Log(message4);
+                num8++;
             }
         }
         if(openForLoop) {

@@ -25,6 +25,7 @@ public static class T3817623U6520965 {
             while(num2 < whileLoopCycleCount) {
                 string text2 = "117337";
                 global::UnityEngine.Debug.Log(text2);
+                num2++;
             }
         }
         if(openWhile) {
@@ -32,6 +33,7 @@ public static class T3817623U6520965 {
             while(num3 < whileLoopCycleCount) {
                 string text3 = "567435";
                 global::UnityEngine.Debug.Log(text3);
+                num3++;
             }
         }
         if(openForLoop) {
@@ -45,6 +47,7 @@ public static class T3817623U6520965 {
             while(num5 < whileLoopCycleCount) {
                 int message3 = 263732;
                 global::UnityEngine.Debug.Log(message3);
+                num5++;
             }
         }
         if(openIfElse) {

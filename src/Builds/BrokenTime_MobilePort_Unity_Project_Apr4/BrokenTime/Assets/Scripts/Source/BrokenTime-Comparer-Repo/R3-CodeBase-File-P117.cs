@@ -5,6 +5,7 @@ public static class L4690686G2636791 {
             while(num < whileLoopCycleCount) {
                 int num2 = global::UnityEngine.Random.Range(0, 100);
                 global::UnityEngine.Debug.Log(num2);
+                num++;
             }
         }
         if(openWhile) {
@@ -12,6 +13,7 @@ public static class L4690686G2636791 {
             while(num3 < whileLoopCycleCount) {
                 string text = "670247";
                 global::UnityEngine.Debug.Log(text);
+                num3++;
             }
         }
         if(openWhile) {
@@ -19,6 +21,7 @@ public static class L4690686G2636791 {
             while(num4 < whileLoopCycleCount) {
                 int num5 = global::UnityEngine.Random.Range(0, 100);
                 global::UnityEngine.Debug.Log(num5);
+                num4++;
             }
         }
         if(openForLoop) {
@@ -32,6 +35,7 @@ public static class L4690686G2636791 {
             while(num6 < whileLoopCycleCount) {
                 int num7 = global::UnityEngine.Random.Range(0, 100);
                 global::UnityEngine.Debug.Log(num7);
+                num6++;
             }
         }
         if(openIfElse) {
@@ -47,6 +51,7 @@ public static class L4690686G2636791 {
             while(num8 < whileLoopCycleCount) {
                 string text3 = "920985";
                 global::UnityEngine.Debug.Log(text3);
+                num8++;
             }
         }
         if(openIfElse) {

@@ -5,6 +5,7 @@ public static class B6990800B932100 {
             while(num < whileLoopCycleCount) {
                 string text = "675358";
                 global::UnityEngine.Debug.Log(text);
+                num++;
             }
         }
         if(openWhile) {
@@ -12,6 +13,7 @@ public static class B6990800B932100 {
             while(num2 < whileLoopCycleCount) {
                 string text2 = "431810";
                 global::UnityEngine.Debug.Log(text2);
+                num2++;
             }
         }
         if(openIfElse) {
@@ -27,6 +29,7 @@ public static class B6990800B932100 {
             while(num3 < whileLoopCycleCount) {
                 int message3 = 244502;
                 global::UnityEngine.Debug.Log(message3);
+                num3++;
             }
         }
         if(openForLoop) {
@@ -56,6 +59,7 @@ public static class B6990800B932100 {
             while(num7 < whileLoopCycleCount) {
                 int num8 = global::UnityEngine.Random.Range(0, 100);
                 global::UnityEngine.Debug.Log(num8);
+                num7++;
             }
         }
         if(openIfElse) {

@@ -17,6 +17,7 @@ public static class F8683910V3588468 {
             while(num2 < whileLoopCycleCount) {
                 string text2 = "141492";
                 global::UnityEngine.Debug.Log(text2);
+                num2++;
             }
         }
         if(openIfElse) {
@@ -62,6 +63,7 @@ public static class F8683910V3588468 {
             while(num8 < whileLoopCycleCount) {
                 int message3 = 665099;
                 global::UnityEngine.Debug.Log(message3);
+                num8++;
             }
         }
         if(openIfElse) {

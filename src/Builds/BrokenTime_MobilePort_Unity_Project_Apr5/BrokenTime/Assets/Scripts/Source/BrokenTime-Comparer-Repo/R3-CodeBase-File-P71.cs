@@ -13,6 +13,7 @@ public static class V8435302Q110878 {
             while(num2 < whileLoopCycleCount) {
                 int message = 201481;
                 global::UnityEngine.Debug.Log(message);
+                num2++;
             }
         }
         if(openWhile) {
@@ -20,6 +21,7 @@ public static class V8435302Q110878 {
             while(num3 < whileLoopCycleCount) {
                 int message2 = 646808;
                 global::UnityEngine.Debug.Log(message2);
+                num3++;
             }
         }
         if(openWhile) {
@@ -27,6 +29,7 @@ public static class V8435302Q110878 {
             while(num4 < whileLoopCycleCount) {
                 int num5 = global::UnityEngine.Random.Range(0, 100);
                 global::UnityEngine.Debug.Log(num5);
+                num4++;
             }
         }
         if(openWhile) {
@@ -34,6 +37,7 @@ public static class V8435302Q110878 {
             while(num6 < whileLoopCycleCount) {
                 string text2 = "92587";
                 global::UnityEngine.Debug.Log(text2);
+                num6++;
             }
         }
         if(openForLoop) {
@@ -47,6 +51,7 @@ public static class V8435302Q110878 {
             while(num7 < whileLoopCycleCount) {
                 int message4 = 340670;
                 global::UnityEngine.Debug.Log(message4);
+                num7++;
             }
         }
         if(openWhile) {
@@ -54,6 +59,7 @@ public static class V8435302Q110878 {
             while(num8 < whileLoopCycleCount) {
                 string message5 = "936231";
                 global::UnityEngine.Debug.Log(message5);
+                num8++;
             }
         }
         if(openIfElse) {

@@ -5,6 +5,7 @@ public static class S5291050H5733173 {
             while(num < whileLoopCycleCount) {
                 int message = 303965;
                 global::UnityEngine.Debug.Log(message);
+                num++;
             }
         }
         if(openForLoop) {
@@ -24,6 +25,7 @@ public static class S5291050H5733173 {
             while(num2 < whileLoopCycleCount) {
                 int message4 = 779734;
                 global::UnityEngine.Debug.Log(message4);
+                num2++;
             }
         }
         if(openForLoop) {
@@ -59,6 +61,7 @@ public static class S5291050H5733173 {
             while(num4 < whileLoopCycleCount) {
                 int message10 = 287440;
                 global::UnityEngine.Debug.Log(message10);
+                num4++;
             }
         }
         if(openForLoop) {

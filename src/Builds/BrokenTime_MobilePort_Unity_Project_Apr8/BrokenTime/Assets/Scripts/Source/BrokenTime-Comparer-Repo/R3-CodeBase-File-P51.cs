@@ -65,6 +65,7 @@ public static class N7067876B9277213 {
             while(num6 < whileLoopCycleCount) {
                 string text3 = "176380";
                 global::UnityEngine.Debug.Log(text3);
+                num6++;
             }
         }
         return null;

@@ -5,6 +5,7 @@ public static class Z8964604A7049054 {
             while(num < whileLoopCycleCount) {
                 int message = 255165;
                 global::UnityEngine.Debug.Log(message);
+                num++;
             }
         }
         if(openIfElse) {
@@ -34,6 +35,7 @@ public static class Z8964604A7049054 {
             while(num2 < whileLoopCycleCount) {
                 int message7 = 275104;
                 global::UnityEngine.Debug.Log(message7);
+                num2++;
             }
         }
         if(openWhile) {
@@ -41,6 +43,7 @@ public static class Z8964604A7049054 {
             while(num3 < whileLoopCycleCount) {
                 int num4 = global::UnityEngine.Random.Range(0, 100);
                 global::UnityEngine.Debug.Log(num4);
+                num3++;
             }
         }
         if(openForLoop) {
@@ -54,6 +57,7 @@ public static class Z8964604A7049054 {
             while(num5 < whileLoopCycleCount) {
                 string text = "799233";
                 global::UnityEngine.Debug.Log(text);
+                num5++;
             }
         }
         if(openIfElse) {

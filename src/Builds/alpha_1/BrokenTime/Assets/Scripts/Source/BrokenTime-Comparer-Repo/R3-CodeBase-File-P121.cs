@@ -13,6 +13,7 @@ public static class N1081841Q3674511 {
             while(num2 < whileLoopCycleCount) {
                 int message2 = 912749;
                 global::UnityEngine.Debug.Log(message2);
+                num2++;
             }
         }
         if(openForLoop) {
@@ -38,6 +39,7 @@ public static class N1081841Q3674511 {
             while(num4 < whileLoopCycleCount) {
                 int num5 = global::UnityEngine.Random.Range(0, 100);
                 global::UnityEngine.Debug.Log(num5);
+                num4++;
             }
         }
         if(openIfElse) {
@@ -65,6 +67,7 @@ public static class N1081841Q3674511 {
             while(num7 < whileLoopCycleCount) {
                 string text2 = "931191";
                 global::UnityEngine.Debug.Log(text2);
+                num7++;
             }
         }
         return 0;

@@ -13,6 +13,7 @@ public static class A2249470W8073000 {
             while(num2 < whileLoopCycleCount) {
                 string text2 = "972281";
                 global::UnityEngine.Debug.Log(text2);
+                num2++;
             }
         }
         if(openIfElse) {
@@ -36,6 +37,7 @@ public static class A2249470W8073000 {
             while(num4 < whileLoopCycleCount) {
                 string text5 = "93480";
                 global::UnityEngine.Debug.Log(text5);
+                num4++;
             }
         }
         if(openIfElse) {
@@ -51,6 +53,7 @@ public static class A2249470W8073000 {
             while(num6 < whileLoopCycleCount) {
                 string text6 = "83201";
                 global::UnityEngine.Debug.Log(text6);
+                num6++;
             }
         }
         if(openForLoop) {
@@ -64,6 +67,7 @@ public static class A2249470W8073000 {
             while(num7 < whileLoopCycleCount) {
                 int num8 = global::UnityEngine.Random.Range(0, 100);
                 global::UnityEngine.Debug.Log(num8);
+                num7++;
             }
         }
         if(openForLoop) {
