@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.GameObject (Unity is not rebuilt here): components, layer, active state,
-// scene membership and the deep copy that Instantiate makes.
+// scene membership, Find by name or path, and the deep copy that Instantiate makes.
 using System;
 using System.Collections.Generic;
 
@@ -89,6 +89,35 @@ namespace UnityEngine
             {
                 t.GetChild(i).gameObject.Wake();
             }
+        }
+
+        // an active object of the scene by name, or by a path of names "Root/Child/Sub" starting at a root object
+        public static GameObject Find(string name)
+        {
+            bool byPath = name.IndexOf('/') >= 0;
+            string[] parts = name.TrimStart('/').Split(new[] { '/' }, 2);
+            foreach (GameObject root in PlayerLoop.GetRootObjects())
+            {
+                if (!byPath)
+                {
+                    foreach (Transform t in root.GetComponentsInChildren<Transform>())
+                    {
+                        if (t.name == name)
+                        {
+                            return t.gameObject;
+                        }
+                    }
+                }
+                else if (root.name == parts[0] && root.activeSelf)
+                {
+                    Transform found = parts.Length == 1 ? root.transform : root.transform.Find(parts[1]);
+                    if (found != null && found.gameObject.activeInHierarchy)
+                    {
+                        return found.gameObject;
+                    }
+                }
+            }
+            return null;
         }
 
         public T AddComponent<T>() where T : Component

@@ -1,5 +1,6 @@
-// Stand-in for Unity's static helpers (Unity is not rebuilt here): Mathf, Random, Debug, Application, Time
-// and IMGUI's GUI, whose buttons are kept as plain data that a host can print (nothing is drawn).
+// Stand-in for Unity's static helpers (Unity is not rebuilt here): Mathf, Random, Debug, Application (with a
+// settable save folder), Time and IMGUI's GUI, whose buttons are kept as plain data that a host can print
+// (nothing is drawn).
 using System;
 using System.Collections.Generic;
 
@@ -124,15 +125,39 @@ namespace UnityEngine
         // where Debug's messages go; the host prints them
         public static LogCallback logMessageReceived;
 
+        private static string dataPath;
+
         public static bool isPlaying
         {
             get { return true; }
         }
 
-        // Sends OnApplicationQuit to every running script, as Unity does when the player quits.
+        // where saves go; stand-in: settable (null = the default again), default from the environment variable
+        // PROGRAM_SAVE_DIR, else ~/.local/share/Program
+        public static string persistentDataPath
+        {
+            get
+            {
+                if (!string.IsNullOrEmpty(dataPath))
+                {
+                    return dataPath;
+                }
+                string env = Environment.GetEnvironmentVariable("PROGRAM_SAVE_DIR");
+                if (!string.IsNullOrEmpty(env))
+                {
+                    return env;
+                }
+                string home = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
+                return System.IO.Path.Combine(home, ".local", "share", "Program");
+            }
+            set { dataPath = value; }
+        }
+
+        // Sends OnApplicationQuit to every running script and writes PlayerPrefs, as Unity does when the player quits.
         public static void Quit()
         {
             PlayerLoop.SendToAll("OnApplicationQuit");
+            PlayerPrefs.Save();
         }
     }
 

@@ -8,11 +8,9 @@ using Game.Main.Model;
 using Game.XH;
 using Game.Manager;
 using Game.Main.View;
-using Game.View;
 using Game.Const;
 using Game.Component.Character;
 using SimpleJSON;
-using Game.Game;
 
 namespace Game.Component
 {
@@ -88,6 +86,11 @@ namespace Game.Component
             PutLeftLeg,
             PutRightLeg,
             LieLeftPlace
+        }
+
+        public static class PlaceType
+        {
+            public const int NoPlace = 0;
         }
 
         public const float COAT_HANGER_Y = -0.68f;
@@ -2894,7 +2897,7 @@ namespace Game.Component
             }
         }
 
-        public virtual bool AttachItem(BaseItem item, DepthType depthType, AttachType attachType, bool updatePosition)
+        public virtual bool AttachItem(BaseItem item, DepthType depthType, AttachType attachType, bool updatePosition = false)
         {
             if (item == null || item.parentItem != null)
             {
@@ -3838,7 +3841,7 @@ namespace Game.Component
             return list;
         }
 
-        public static ItemArchiveData CreateBasicData(ItemData itemData, int layer, float x, float y, bool needNodes)
+        public static ItemArchiveData CreateBasicData(ItemData itemData, int layer, float x, float y, bool needNodes = false)
         {
             ItemArchiveData before = new ItemArchiveData();
             before.index = 0;

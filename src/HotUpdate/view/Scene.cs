@@ -1407,6 +1407,30 @@ namespace Game.Main.View
 			{
 				script = child.gameObject.AddComponent<SwingBItem>();
 			}
+			else if (itemData.scriptType == 2) //画板
+			{
+				script = child.gameObject.AddComponent<PaintBoardItem>();
+			}
+			else if (itemData.scriptType == 3) //画笔
+			{
+				script = child.gameObject.AddComponent<BrushItem>();
+			}
+			else if (itemData.scriptType == 73) //电梯
+			{
+				script = child.gameObject.AddComponent<ElevatorItem>();
+			}
+			else if (itemData.scriptType == 153) //地产车
+			{
+				script = child.gameObject.AddComponent<EstateCarItem>();
+			}
+			else if (itemData.scriptType == 185) //缆车
+			{
+				script = child.gameObject.AddComponent<CableCarItem>();
+			}
+			else if (itemData.scriptType == 123) //婴儿
+			{
+				script = child.gameObject.AddComponent<BabyItem>();
+			}
 			else
 			{
 				if (itemData.scriptType != 0)

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.UI's Graphic, Image and Button (Unity is not rebuilt here): plain data, no
-// drawing; a Button runs its onClick when a click reaches it.
+// drawing; a Graphic has a screen rectangle for pointer tests; a Button runs its onClick when a click reaches it.
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
@@ -8,6 +8,10 @@ namespace UnityEngine.UI
     public abstract class Graphic : Behaviour
     {
         public Color color = Color.white;
+        public bool raycastTarget = true;
+
+        // stand-in: where the graphic sits on the screen, in pixels from the bottom left (Unity has a RectTransform)
+        public Rect rect;
     }
 
     public class Image : Graphic

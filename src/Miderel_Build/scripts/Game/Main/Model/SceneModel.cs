@@ -694,16 +694,16 @@ namespace Game.Main.Model
                     cableCarJsonArr.Add(jsonObj);
                 }
             }
-            JSONObject obj = new JSONObject();
-            obj.Add("mapsData", mapsArr);
-            obj.Add("sbData", sbJsonArr);
-            obj.Add("elevatorData", elevatorJsonArr);
-            obj.Add("estateCarData", estateCarJsonArr);
-            obj.Add("cableCarData", cableCarJsonArr);
-            obj.Add("mapBasicDataJson", jsonObjMapBasicData);
+            JSONObject archiveObj = new JSONObject();
+            archiveObj.Add("mapsData", mapsArr);
+            archiveObj.Add("sbData", sbJsonArr);
+            archiveObj.Add("elevatorData", elevatorJsonArr);
+            archiveObj.Add("estateCarData", estateCarJsonArr);
+            archiveObj.Add("cableCarData", cableCarJsonArr);
+            archiveObj.Add("mapBasicDataJson", jsonObjMapBasicData);
 
 
-            if (SaveManager.Instance.SaveArchive(obj.ToString()))
+            if (SaveManager.Instance.SaveArchive(archiveObj.ToString()))
             {
                 List<ItemArchiveData> tmp = new List<ItemArchiveData>();
                 ParseItemArchiveData(jsonArr.ToString(), tmp);

@@ -1,0 +1,164 @@
+using Game.XH;
+using SimpleJSON;
+using UnityEngine;
+
+namespace Game.Component
+{
+    /// <summary>
+    /// 太阳（白天/夜晚）
+    /// </summary>
+    public class SunItem : BaseItem
+    {
+        public enum State
+        {
+            Sun,
+            Moon
+        }
+
+        public State state
+        {
+            get { return (State)archiveData.state; }
+        }
+    }
+
+    /// <summary>
+    /// 夜晚的星星：模型下的子节点为一颗颗星星
+    /// </summary>
+    public class StarItem : BaseItem
+    {
+        //随机点亮一部分星星
+        public void InitStars()
+        {
+            for (int i = 0; i < model.childCount; i++)
+            {
+                model.GetChild(i).gameObject.SetActive(Random.Range(0, 100) < 70);
+            }
+        }
+
+        public void SetStarVisible(bool val)
+        {
+            model.gameObject.SetActive(val);
+        }
+    }
+
+    /// <summary>
+    /// 电梯（scriptType 73）：门的开关状态
+    /// </summary>
+    public class ElevatorItem : BaseItem
+    {
+        public enum State
+        {
+            Close,
+            Open
+        }
+
+        public void SetState(State state)
+        {
+            archiveData.state = (int)state;
+            Transform door = model.Find("Door");
+            if (door != null)
+            {
+                door.gameObject.SetActive(state == State.Close);
+            }
+        }
+
+        public override void PackData(JSONObject obj)
+        {
+            base.PackData(obj);
+            obj["33"] = archiveData.state;
+        }
+    }
+
+    /// <summary>
+    /// 载人的车（地产车、缆车）：传送后从画面外开进来
+    /// </summary>
+    public class VehicleItem : BaseItem
+    {
+        private const float MOVE_TIME = 1.5f;
+        private const float MOVE_DISTANCE = 12f;
+        private float moveTime = -1;
+        private float targetX;
+
+        //isIn：从画面外开进来停到当前位置
+        public void PlayMoveAnim(bool isIn)
+        {
+            targetX = transform.position.x;
+            moveTime = 0;
+            SetPositionX(isIn ? targetX - MOVE_DISTANCE : targetX);
+            if (!isIn)
+            {
+                targetX += MOVE_DISTANCE;
+            }
+        }
+
+        protected override void LateUpdate()
+        {
+            base.LateUpdate();
+            if (moveTime < 0)
+            {
+                return;
+            }
+            moveTime += Time.deltaTime;
+            float startX = targetX - MOVE_DISTANCE;
+            SetPositionX(Mathf.Lerp(startX, targetX, moveTime / MOVE_TIME));
+            if (moveTime >= MOVE_TIME)
+            {
+                moveTime = -1;
+                ResetAllArchiveDataPosition();
+            }
+        }
+    }
+
+    public class EstateCarItem : VehicleItem { } // 153 地产车
+    public class CableCarItem : VehicleItem { } // 185 缆车
+
+    /// <summary>
+    /// 画笔（scriptType 3）：选中时抬起，颜色保存在存档里
+    /// </summary>
+    public class BrushItem : BaseItem
+    {
+        public enum State
+        {
+            Default,
+            Up
+        }
+
+        private const float UP_Y = 0.3f;
+        public State state;
+
+        public Color32 paintColor
+        {
+            get { return archiveData.color; }
+        }
+
+        public void SetState(State val)
+        {
+            state = val;
+            XHTransform.SetLocalXY(model, model.localPosition.x, val == State.Up ? UP_Y : 0);
+        }
+
+        public override void PackData(JSONObject obj)
+        {
+            base.PackData(obj);
+            archiveData.PackParams(obj);
+        }
+    }
+
+    /// <summary>
+    /// 画板（scriptType 2）：用当前画笔的颜色作画
+    /// </summary>
+    public class PaintBoardItem : BaseItem
+    {
+        public Color32 paintColor
+        {
+            get { return archiveData.color; }
+            set { archiveData.color = value; }
+        }
+
+        public override void PackData(JSONObject obj)
+        {
+            base.PackData(obj);
+            archiveData.PackParams(obj);
+        }
+    }
+}

@@ -1,0 +1,53 @@
+// Stand-in for UnityEngine.Camera and Screen (Unity is not rebuilt here): an orthographic camera that maps
+// screen pixels to world points; nothing is drawn. The host may set the screen size.
+namespace UnityEngine
+{
+    public sealed class Screen
+    {
+        // stand-in: settable by a host (Unity reads them from the device)
+        public static int width { get; set; } = 1334;
+        public static int height { get; set; } = 750;
+    }
+
+    public sealed class Camera : Behaviour
+    {
+        public bool orthographic = true;
+        public float orthographicSize = 5f;
+
+        // the first enabled Camera on an active GameObject of the scene
+        public static Camera main
+        {
+            get
+            {
+                foreach (Camera cam in PlayerLoop.FindComponents<Camera>())
+                {
+                    if (cam.enabled)
+                    {
+                        return cam;
+                    }
+                }
+                return null;
+            }
+        }
+
+        // world units per screen pixel: the view is 2 * orthographicSize high
+        private float UnitsPerPixel
+        {
+            get { return 2f * orthographicSize / Screen.height; }
+        }
+
+        public Vector3 ScreenToWorldPoint(Vector3 position)
+        {
+            Vector3 cam = transform.position;
+            float k = UnitsPerPixel;
+            return new Vector3(cam.x + (position.x - Screen.width / 2f) * k, cam.y + (position.y - Screen.height / 2f) * k, cam.z + position.z);
+        }
+
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            Vector3 cam = transform.position;
+            float k = UnitsPerPixel;
+            return new Vector3((position.x - cam.x) / k + Screen.width / 2f, (position.y - cam.y) / k + Screen.height / 2f, position.z - cam.z);
+        }
+    }
+}
