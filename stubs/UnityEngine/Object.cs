@@ -49,9 +49,9 @@ namespace UnityEngine
         public override bool Equals(object other)
         {
             Object o = other as Object;
-            if (o == null && other != null)
+            if (ReferenceEquals(o, null))
             {
-                return false;
+                return other == null && IsNull(this);
             }
             return this == o;
         }

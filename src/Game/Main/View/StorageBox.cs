@@ -13,9 +13,9 @@ namespace Game.Main.View
     /// </summary>
     public class StorageBox : EventDispatcher
     {
-        private const float ITEM_START_Y = 3f;
-        private const float ITEM_SPACE = 2.5f;
-        private const float VISIBLE_HEIGHT = 8f;
+        private const float ITEM_START_Y = 1.5f;
+        private const float ITEM_SPACE = 3.5f;
+        private const float VISIBLE_HEIGHT = 7f;
         private const float ELASTIC_Y = 1f;
         private const float ITEM_MOVE_SPEED = 10f;
 
@@ -178,7 +178,6 @@ namespace Game.Main.View
                 {
                     Transform t = items[i].transform;
                     t.localPosition = GetItemPosition(i, t.localPosition.z);
-                    items[i].SetArchiveDataPosition(t.position);
                 }
             }
         }
