@@ -89,7 +89,7 @@ public static class HostProgram
                 EventTriggerType type = w[1] == "down" ? EventTriggerType.PointerDown
                     : w[1] == "up" ? EventTriggerType.PointerUp
                     : w[1] == "exit" ? EventTriggerType.PointerExit : EventTriggerType.PointerClick;
-                if (ExecuteEvents.ExecuteHierarchy(Find(w[2]), new PointerEventData(), type) == null)
+                if (ExecuteEvents.ExecuteHierarchy(Find(Rest(w, 2)), new PointerEventData(), type) == null)
                 {
                     Console.WriteLine("[host] nothing takes " + w[1] + " on " + w[2]);
                 }
@@ -105,7 +105,7 @@ public static class HostProgram
                 break;
             case "dump":
                 StringBuilder sb = new StringBuilder();
-                if (w.Length > 1) Dump(Find(w[1]).transform, 0, sb);
+                if (w.Length > 1) Dump(Find(Rest(w, 1)).transform, 0, sb);
                 else foreach (GameObject root in PlayerLoop.GetRootObjects()) Dump(root.transform, 0, sb);
                 Console.Write(sb.ToString());
                 break;
@@ -119,6 +119,12 @@ public static class HostProgram
                 break;
         }
         return true;
+    }
+
+    // the words from that one on: a path may hold spaces ("Main Camera")
+    private static string Rest(string[] w, int at)
+    {
+        return string.Join(" ", w, at, w.Length - at);
     }
 
     private static Vector2 Point(string[] w, int at)

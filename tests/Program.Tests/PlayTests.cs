@@ -1,0 +1,224 @@
+using Game.Component;
+using Game.Component.Character;
+using Game.Core;
+using Game.Main.Model;
+using Game.Main.View;
+using Game.Manager;
+using Stores;
+using UnityEngine;
+using Xunit;
+
+namespace Program.Tests
+{
+    // House 1 played through touches, as a player plays it (see src/Assets/Resources/prefabs/map/map1.prefab).
+    public class PlayTests : GameTest
+    {
+        private const float FLOOR_Y = -3.5f;
+        private readonly Scene scene;
+
+        public PlayTests()
+        {
+            StartGame();
+            OpenHouse("BtnSceneC");
+            scene = Singleton<Scene>.Instance;
+        }
+
+        public override void Dispose()
+        {
+            Billing.AnswerPaidForTest(false);
+            base.Dispose();
+        }
+
+        private static Vector2 ScreenOf(Vector3 world)
+        {
+            return Singleton<CameraManager>.Instance.camera.WorldToScreenPoint(world);
+        }
+
+        // touch down at one world point, move to another, hold there, let go, and let the item land
+        private void Drag(Vector3 from, Vector3 to)
+        {
+            Input.BeginTouch(0, ScreenOf(from));
+            PlayerLoop.RunFrame();
+            for (int i = 1; i <= 5; i++)
+            {
+                Input.MoveTouch(0, ScreenOf(Vector3.Lerp(from, to, i / 5f)));
+                PlayerLoop.RunFrame();
+            }
+            PlayerLoop.RunFrames(30);
+            Input.EndTouch(0, ScreenOf(to));
+            PlayerLoop.RunFrames(120);
+        }
+
+        private void DragItem(BaseItem item, Vector3 to)
+        {
+            Drag(item.model.position, to);
+        }
+
+        private static string Sprite(BaseItem item, string path)
+        {
+            return item.model.Find(path).GetComponent<SpriteRenderer>().sprite.name;
+        }
+
+        [Fact]
+        public void ADraggedItemLandsOnTheFloorOrOnAPlatformThatTakesIt()
+        {
+            BaseItem cup = scene.GetItemById("cup1");
+            DragItem(cup, new Vector3(66, 0));
+            Assert.Null(cup.parentItem);
+            Assert.Equal(FLOOR_Y, cup.transform.position.y, 2);
+            Assert.Equal(66, cup.transform.position.x, 1);
+
+            DragItem(cup, new Vector3(62.5f, -1.5f));
+            Assert.Equal("table1", cup.parentItem.itemData.id);
+            Assert.Equal(-2.3f, cup.transform.position.y, 2);
+            Assert.Equal(BaseItem.AttachType.Place, cup.attachType);
+        }
+
+        [Fact]
+        public void APlatformThatRefusesAnItemLetsItFallToTheFloor()
+        {
+            BaseItem character = scene.GetItemById("character2");
+            DragItem(character, new Vector3(63, -1));
+            Assert.Null(character.parentItem);
+            Assert.Equal(FLOOR_Y, character.transform.position.y, 2);
+        }
+
+        [Fact]
+        public void ACharacterSitsOnAChairAndLiesOnABed()
+        {
+            CharacterItem seated = (CharacterItem)scene.GetItemById("character1");
+            Assert.Equal(CharacterAnimator.AnimName.Sit, seated.animator.animName);
+
+            DragItem(seated, new Vector3(67.2f, -1.5f));
+            Assert.Equal("bed1", seated.parentItem.itemData.id);
+            Assert.Equal(CharacterAnimator.AnimName.LieLeft, seated.animator.animName);
+            Assert.Equal("eyeClose", Sprite(seated, "Head/Face/Eye/Sprite"));
+
+            CharacterItem standing = (CharacterItem)scene.GetItemById("character2");
+            DragItem(standing, new Vector3(59.5f, -1.5f));
+            Assert.Equal("chair1", standing.parentItem.itemData.id);
+            Assert.Equal(BaseItem.AttachType.Sit, standing.attachType);
+            Assert.Equal(CharacterAnimator.AnimName.Sit, standing.animator.animName);
+
+            DragItem(standing, new Vector3(65, 0));
+            Assert.Null(standing.parentItem);
+            Assert.Equal(CharacterAnimator.AnimName.Idle, standing.animator.animName);
+        }
+
+        [Fact]
+        public void FoodIsEatenAtTheMouthAndAHandHoldsWhatItIsGiven()
+        {
+            CharacterItem character = (CharacterItem)scene.GetItemById("character2");
+            BaseItem apple = scene.GetItemById("apple1");
+            Drag(apple.model.position, character.model.Find("Head/Face/Mouth").position);
+            Assert.True(apple == null);
+            Assert.Null(scene.GetItemById("apple1"));
+
+            BaseItem cup = scene.GetItemById("cup1");
+            Drag(cup.model.position, character.model.Find("RightHand/UpperArm/LowerArm").position);
+            Assert.Same(character, cup.parentItem);
+            Assert.Equal(BaseItem.AttachType.RightHandTake, cup.attachType);
+        }
+
+        [Fact]
+        public void ACharacterBlinksAndItsLooksComeFromConfig()
+        {
+            BaseItem character = scene.GetItemById("character2");
+            ItemArchiveData looks = character.archiveData;
+            Assert.Equal("hair" + looks.hairId, Sprite(character, "Head/FrontHair/Sprite"));
+            Assert.Equal("head" + looks.headId, Sprite(character, "Head/Sprite"));
+            TopsData tops = Singleton<SceneModel>.Instance.GetTopsData(looks.topsId);
+            Assert.Equal(tops.rightUpperSprite, Sprite(character, "RightHand/UpperArm/Clothing/Sprite"));
+            PantsData pants = Singleton<SceneModel>.Instance.GetPantsData(looks.pantsId);
+            Assert.Equal(pants.rightUpperSprite, Sprite(character, "RightLeg/UpperLeg/Clothing/Sprite"));
+            ShoesData shoes = Singleton<SceneModel>.Instance.GetShoesData(looks.shoesId);
+            Assert.Equal(shoes.rightSprite, Sprite(character, "RightLeg/UpperLeg/LowerLeg/Shoe/Sprite"));
+            bool blinked = false;
+            for (int i = 0; i < 600 && !blinked; i++)
+            {
+                PlayerLoop.RunFrame();
+                blinked = Sprite(character, "Head/Face/Eye/Sprite") == "eyeClose";
+            }
+            Assert.True(blinked);
+            PlayerLoop.RunFrames(30);
+            Assert.NotEqual("eyeClose", Sprite(character, "Head/Face/Eye/Sprite"));
+        }
+
+        [Fact]
+        public void DraggingEmptySpacePansTheCameraWithinTheBorder()
+        {
+            Transform camera = Singleton<CameraManager>.Instance.cameraTrans;
+            float startX = camera.position.x;
+            Drag(new Vector3(startX - 3, 3), new Vector3(startX + 3, 3));
+            Assert.True(camera.position.x < startX - 3);
+
+            for (int i = 0; i < 15; i++)
+            {
+                float x = camera.position.x;
+                Drag(new Vector3(x - 4, 3), new Vector3(x + 4, 3));
+            }
+            float halfView = Singleton<CameraManager>.Instance.wSize / 2;
+            Assert.Equal(halfView, camera.position.x, 2);
+        }
+
+        [Fact]
+        public void TheStorageBoxStaysLockedUntilPaidThenTakesAndGivesACharacter()
+        {
+            Transform box = GameObject.Find("storagebox/Box").transform;
+            Assert.False(box.Find("Open").gameObject.activeSelf);
+            Drag(box.Find("BtnLock").position, box.Find("BtnLock").position);
+            Assert.NotNull(GameObject.Find("UILayer/purchaseview"));
+
+            Billing.AnswerPaidForTest(true);
+            Pointer("UILayer/purchaseview/BG/BtnBuy");
+            Assert.True(box.Find("Open").gameObject.activeSelf);
+            float closedX = box.position.x;
+            Drag(box.Find("Open").position, box.Find("Open").position);
+            Assert.Equal(closedX - 2, box.position.x, 2);
+
+            BaseItem character = scene.GetItemById("character2");
+            DragItem(character, box.Find("Area").position);
+            Assert.Equal(9, character.archiveData.layer);
+            Assert.Same(box.Find("Items"), character.transform.parent);
+
+            Drag(character.model.position, new Vector3(64.6f, 0));
+            Assert.Equal(0, character.archiveData.layer);
+            Assert.Equal(FLOOR_Y, character.transform.position.y, 2);
+
+            Drag(box.Find("Close").position, box.Find("Close").position);
+            Assert.Equal(closedX, box.position.x, 2);
+        }
+
+        [Fact]
+        public void ScenesPublicCallsChangeLightBrushAndItems()
+        {
+            LightManager light = Singleton<LightManager>.Instance;
+            scene.ChangeSunLight(0.5f);
+            float sunOnly = light.sceneLight;
+            scene.OpenLamp(7, 0.25f);
+            scene.OpenLamp(8, 0.5f);
+            Assert.Equal(sunOnly + 0.75f, light.sceneLight, 3);
+            scene.CloseLamp(7);
+            Assert.Equal(sunOnly + 0.5f, light.sceneLight, 3);
+            Assert.Equal(light.sceneLight, Shader.GetGlobalFloat("_SceneLight"));
+
+            BrushItem red = (BrushItem)scene.GetItemById("brush_red");
+            scene.ChangeBrush("brush_red");
+            Assert.Equal(BrushItem.State.Up, red.state);
+            Assert.Equal(BrushItem.State.Default, ((BrushItem)scene.GetItemById("brush_blue")).state);
+            Color32 paint = ((PaintBoardItem)scene.GetItemByScriptType(2)).paintColor;
+            Assert.Equal(red.paintColor.r, paint.r);
+            Assert.Equal(red.paintColor.b, paint.b);
+
+            BaseItem made = scene.CreateItem("cup1", new Vector2(66, 0), 0);
+            Assert.Same(made, scene.GetItem(made.archiveData.index));
+            BaseItem juice = scene.ChangeItem(made, "juice1");
+            Assert.Equal("juice1", juice.itemData.id);
+            Assert.Equal(made.archiveData.index, juice.archiveData.index);
+            Assert.True(scene.RemoveItem(juice, true));
+            PlayerLoop.RunFrame();
+            Assert.Null(scene.GetItem(juice.archiveData.index));
+            Assert.Null(scene.CreateItem("no_such_item", Vector2.zero, 0));
+        }
+    }
+}
