@@ -2,7 +2,9 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Reflection;
+using Game.Component;
 using Game.Core;
+using Game.Manager;
 using UnityEngine;
 using UnityEngine.EventSystems;
 
@@ -49,6 +51,40 @@ namespace Program.Tests
         {
             new GameObject("Client").AddComponent<Client>();
             PlayerLoop.RunFrames(5);
+        }
+
+        // quits the way the player does, then starts again on the same save folder
+        protected void Restart()
+        {
+            Application.Quit();
+            PlayerLoop.Reset();
+            ResetGameState();
+            StartGame();
+        }
+
+        private static Vector2 ScreenOf(Vector3 world)
+        {
+            return Singleton<CameraManager>.Instance.camera.WorldToScreenPoint(world);
+        }
+
+        // touch down at one world point, move to another, hold there, let go, and let the item land
+        protected void Drag(Vector3 from, Vector3 to)
+        {
+            Input.BeginTouch(0, ScreenOf(from));
+            PlayerLoop.RunFrame();
+            for (int i = 1; i <= 5; i++)
+            {
+                Input.MoveTouch(0, ScreenOf(Vector3.Lerp(from, to, i / 5f)));
+                PlayerLoop.RunFrame();
+            }
+            PlayerLoop.RunFrames(30);
+            Input.EndTouch(0, ScreenOf(to));
+            PlayerLoop.RunFrames(120);
+        }
+
+        protected void DragItem(BaseItem item, Vector3 to)
+        {
+            Drag(item.model.position, to);
         }
 
         // sends a click (or another pointer event) to the UI object at that path, then runs a frame

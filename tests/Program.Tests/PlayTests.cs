@@ -29,31 +29,6 @@ namespace Program.Tests
             base.Dispose();
         }
 
-        private static Vector2 ScreenOf(Vector3 world)
-        {
-            return Singleton<CameraManager>.Instance.camera.WorldToScreenPoint(world);
-        }
-
-        // touch down at one world point, move to another, hold there, let go, and let the item land
-        private void Drag(Vector3 from, Vector3 to)
-        {
-            Input.BeginTouch(0, ScreenOf(from));
-            PlayerLoop.RunFrame();
-            for (int i = 1; i <= 5; i++)
-            {
-                Input.MoveTouch(0, ScreenOf(Vector3.Lerp(from, to, i / 5f)));
-                PlayerLoop.RunFrame();
-            }
-            PlayerLoop.RunFrames(30);
-            Input.EndTouch(0, ScreenOf(to));
-            PlayerLoop.RunFrames(120);
-        }
-
-        private void DragItem(BaseItem item, Vector3 to)
-        {
-            Drag(item.model.position, to);
-        }
-
         private static string Sprite(BaseItem item, string path)
         {
             return item.model.Find(path).GetComponent<SpriteRenderer>().sprite.name;

@@ -58,6 +58,12 @@ namespace Program.Tests
             OpenHouse("BtnSceneB");
             Assert.Equal(2, Singleton<Scene>.Instance.GetMapId());
             Assert.True(GameObject.Find("UILayer/sceneview/LockMask").activeSelf);
+            BaseItem cup = Singleton<Scene>.Instance.GetItemById("cup1");
+            Vector3 cupAt = cup.transform.position;
+            float cameraX = Singleton<CameraManager>.Instance.GetPosition().x;
+            Drag(cup.model.position, cup.model.position + new Vector3(3, 2));
+            Assert.Equal(cupAt, cup.transform.position);
+            Assert.True(Singleton<CameraManager>.Instance.GetPosition().x < cameraX - 2);
 
             Pointer("UILayer/sceneview/BtnBack");
             Billing.AnswerPaidForTest(true);
