@@ -114,15 +114,6 @@ namespace UnityEngine
             PlayerLoop.StartCoroutine(this, co);
             return co;
         }
-
-        public void StopAllCoroutines()
-        {
-            for (int i = 0; i < coroutines.Count; i++)
-            {
-                coroutines[i].done = true;
-            }
-            coroutines.Clear();
-        }
     }
 
     public sealed class Coroutine

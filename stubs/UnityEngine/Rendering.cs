@@ -62,13 +62,6 @@ namespace UnityEngine
         {
             floats[name] = value;
         }
-
-        public float GetFloat(string name)
-        {
-            float value;
-            floats.TryGetValue(name, out value);
-            return value;
-        }
     }
 
     public class Renderer : Component
@@ -111,7 +104,6 @@ namespace UnityEngine
     {
         public Sprite sprite;
         public Color color = Color.white;
-        public bool flipX;
 
         // the sprite's world size times the lossy scale, turned with the transform, centred on its position
         public override Bounds bounds

@@ -101,11 +101,6 @@ namespace UnityEngine
             set { SetParent(value); }
         }
 
-        public Transform root
-        {
-            get { return ReferenceEquals(parentTrans, null) ? this : parentTrans.root; }
-        }
-
         public int childCount
         {
             get { return children.Count; }
@@ -114,20 +109,6 @@ namespace UnityEngine
         public Transform GetChild(int index)
         {
             return children[index];
-        }
-
-        public int GetSiblingIndex()
-        {
-            return ReferenceEquals(parentTrans, null) ? 0 : parentTrans.children.IndexOf(this);
-        }
-
-        public void SetSiblingIndex(int index)
-        {
-            if (!ReferenceEquals(parentTrans, null))
-            {
-                parentTrans.children.Remove(this);
-                parentTrans.children.Insert(Mathf.Clamp(index, 0, parentTrans.children.Count), this);
-            }
         }
 
         // a child found by name, or by a path of names separated by '/'
@@ -251,16 +232,6 @@ namespace UnityEngine
         {
             get { return Quaternion.Euler(eulerAngles); }
             set { eulerAngles = value.eulerAngles; }
-        }
-
-        public Vector3 TransformPoint(Vector3 p)
-        {
-            return World.Apply(p);
-        }
-
-        public Vector3 InverseTransformPoint(Vector3 p)
-        {
-            return World.Inverse(p);
         }
 
         private static float Normalize(float angle)

@@ -28,15 +28,12 @@ namespace UnityEngine.EventSystems
 
     public class BaseEventData
     {
-        public GameObject selectedObject;
     }
 
     public class PointerEventData : BaseEventData
     {
         public Vector2 position;
         public Vector2 delta;
-        public Vector2 pressPosition;
-        public GameObject pointerPress;
     }
 
     public class EventTrigger : MonoBehaviour
