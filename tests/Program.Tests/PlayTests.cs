@@ -123,9 +123,12 @@ namespace Program.Tests
         public void DraggingEmptySpacePansTheCameraWithinTheBorder()
         {
             Transform camera = Singleton<CameraManager>.Instance.cameraTrans;
+            Transform distLayer = GameObject.Find("map1/DistLayer").transform;
             float startX = camera.position.x;
+            float distX = distLayer.localPosition.x;
             Drag(new Vector3(startX - 3, 3), new Vector3(startX + 3, 3));
             Assert.True(camera.position.x < startX - 3);
+            Assert.True(distLayer.localPosition.x < distX);
 
             for (int i = 0; i < 15; i++)
             {
