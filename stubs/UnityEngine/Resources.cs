@@ -14,10 +14,6 @@ namespace UnityEngine
     {
         private readonly byte[] data;
 
-        public TextAsset(string text) : this(string.Empty, Encoding.UTF8.GetBytes(text))
-        {
-        }
-
         internal TextAsset(string name, byte[] data)
         {
             this.name = name;
