@@ -29,6 +29,21 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void TheMapViewsCloudsCharactersCarsAndCatMove()
+        {
+            StartGame();
+            Transform area = GameObject.Find("UILayer/mapview/ScrollView/Area").transform;
+            string[] names = { "Clound1", "Character1", "Cars/Car1", "Cat" };
+            float[] xs = System.Array.ConvertAll(names, n => area.Find(n).localPosition.x);
+            PlayerLoop.RunFrames(300);
+            for (int i = 0; i < names.Length; i++)
+            {
+                Assert.NotEqual(xs[i], area.Find(names[i]).localPosition.x);
+            }
+            Assert.True(area.Find("Character1").localScale.x < 0);
+        }
+
+        [Fact]
         public void AHouseButtonBuildsThatHouse()
         {
             StartGame();

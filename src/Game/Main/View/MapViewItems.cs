@@ -7,6 +7,33 @@ namespace Game.Main.View
     /// </summary>
     public class MapViewCharacter : MonoBehaviour
     {
+        // 走路速度（像素/秒）
+        private const float SPEED = 60f;
+        private float startX;
+        private float dir = 1f;
+
+        // 离开起点最远走多远
+        protected virtual float WalkDistance { get { return 240f; } }
+
+        private void Start()
+        {
+            startX = transform.localPosition.x;
+        }
+
+        private void Update()
+        {
+            Vector3 pos = transform.localPosition;
+            pos.x += dir * SPEED * Time.deltaTime;
+            // 走到头就转身
+            if (Mathf.Abs(pos.x - startX) >= WalkDistance)
+            {
+                dir = -dir;
+                Vector3 scale = transform.localScale;
+                scale.x = -scale.x;
+                transform.localScale = scale;
+            }
+            transform.localPosition = pos;
+        }
     }
 
     /// <summary>
@@ -14,13 +41,34 @@ namespace Game.Main.View
     /// </summary>
     public class MapViewCarManager : MonoBehaviour
     {
+        // 车速（像素/秒）和街道（Area）的宽度
+        private const float SPEED = 120f;
+        private const float AREA_WIDTH = 4000f;
+
+        private void Update()
+        {
+            for (int i = 0; i < transform.childCount; i++)
+            {
+                Transform car = transform.GetChild(i);
+                Vector3 pos = car.localPosition;
+                pos.x += SPEED * Time.deltaTime;
+                // 开出右边就从左边回来
+                if (pos.x > AREA_WIDTH)
+                {
+                    pos.x = 0;
+                }
+                car.localPosition = pos;
+            }
+        }
     }
 
     /// <summary>
     /// 地图界面上的猫
     /// </summary>
-    public class MapViewCat : MonoBehaviour
+    public class MapViewCat : MapViewCharacter
     {
+        // 猫走的距离短一些
+        protected override float WalkDistance { get { return 120f; } }
     }
 
     /// <summary>
@@ -28,6 +76,21 @@ namespace Game.Main.View
     /// </summary>
     public class MapViewClound : MonoBehaviour
     {
+        // 飘动速度（像素/秒）和Area的宽度
+        private const float SPEED = 10f;
+        private const float AREA_WIDTH = 4000f;
+
+        private void Update()
+        {
+            Vector3 pos = transform.localPosition;
+            pos.x += SPEED * Time.deltaTime;
+            // 飘出右边就从左边回来
+            if (pos.x > AREA_WIDTH)
+            {
+                pos.x = 0;
+            }
+            transform.localPosition = pos;
+        }
     }
 
     /// <summary>
@@ -35,5 +98,23 @@ namespace Game.Main.View
     /// </summary>
     public class MapViewSunMoon : MonoBehaviour
     {
+        // 上下浮动的幅度（像素）和快慢
+        private const float RANGE = 10f;
+        private const float SPEED = 1f;
+        private float startY;
+        private float time;
+
+        private void Start()
+        {
+            startY = transform.localPosition.y;
+        }
+
+        private void Update()
+        {
+            time += Time.deltaTime;
+            Vector3 pos = transform.localPosition;
+            pos.y = startY + Mathf.Sin(time * SPEED) * RANGE;
+            transform.localPosition = pos;
+        }
     }
 }
