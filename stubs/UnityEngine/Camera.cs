@@ -1,34 +1,18 @@
 // Stand-in for UnityEngine.Camera and Screen (Unity is not rebuilt here): an orthographic camera that maps
-// screen pixels to world points; nothing is drawn. The host may set the screen size.
+// screen pixels to world points; nothing is drawn.
 namespace UnityEngine
 {
     public sealed class Screen
     {
-        // stand-in: settable by a host (Unity reads them from the device)
-        public static int width { get; set; } = 1334;
-        public static int height { get; set; } = 750;
+        // stand-in: a fixed screen (Unity reads them from the device)
+        public static int width { get; } = 1334;
+        public static int height { get; } = 750;
     }
 
     public sealed class Camera : Behaviour
     {
         public bool orthographic = true;
         public float orthographicSize = 5f;
-
-        // the first enabled Camera on an active GameObject of the scene
-        public static Camera main
-        {
-            get
-            {
-                foreach (Camera cam in PlayerLoop.FindComponents<Camera>())
-                {
-                    if (cam.enabled)
-                    {
-                        return cam;
-                    }
-                }
-                return null;
-            }
-        }
 
         // world units per screen pixel: the view is 2 * orthographicSize high
         private float UnitsPerPixel

@@ -20,7 +20,6 @@ namespace UnityEngine
         public int fingerId { get; set; }
         public TouchPhase phase { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
     }
 
     public sealed class Input
@@ -164,7 +163,6 @@ namespace UnityEngine
             else if (index >= 0)
             {
                 Touch touch = current[index];
-                touch.deltaPosition = fed.position - touch.position;
                 touch.position = fed.position;
                 touch.phase = fed.phase;
                 current[index] = touch;
@@ -183,7 +181,6 @@ namespace UnityEngine
                     continue;
                 }
                 touch.phase = TouchPhase.Stationary;
-                touch.deltaPosition = Vector2.zero;
                 current[i] = touch;
             }
             mouseDown = false;

@@ -139,7 +139,6 @@ namespace UnityEngine
 
             public bool loop
             {
-                get { return system.looping; }
                 set { system.looping = value; }
             }
         }
@@ -152,19 +151,9 @@ namespace UnityEngine
             get { return new MainModule(this); }
         }
 
-        public bool isPlaying
-        {
-            get { return playing; }
-        }
-
         public void Play()
         {
             playing = true;
-        }
-
-        public void Stop()
-        {
-            playing = false;
         }
     }
 }

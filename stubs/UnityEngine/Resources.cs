@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Text;
 using UnityEngine.UI;
 
 namespace UnityEngine
@@ -23,11 +22,6 @@ namespace UnityEngine
         public byte[] bytes
         {
             get { return (byte[])data.Clone(); }
-        }
-
-        public string text
-        {
-            get { return Encoding.UTF8.GetString(data); }
         }
     }
 

@@ -109,11 +109,6 @@ namespace UnityEngine
 
         private static string dataPath;
 
-        public static bool isPlaying
-        {
-            get { return true; }
-        }
-
         // where saves go; stand-in: settable (null = the default again), default from the environment variable
         // PROGRAM_SAVE_DIR, else ~/.local/share/Program
         public static string persistentDataPath

@@ -98,7 +98,6 @@ namespace UnityEngine
         public Transform parent
         {
             get { return parentTrans; }
-            set { SetParent(value); }
         }
 
         public int childCount
@@ -225,13 +224,11 @@ namespace UnityEngine
         public Quaternion localRotation
         {
             get { return Quaternion.Euler(localEulerAngles); }
-            set { localEuler = value.eulerAngles; }
         }
 
         public Quaternion rotation
         {
             get { return Quaternion.Euler(eulerAngles); }
-            set { eulerAngles = value.eulerAngles; }
         }
 
         private static float Normalize(float angle)

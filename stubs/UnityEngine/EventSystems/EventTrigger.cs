@@ -32,7 +32,6 @@ namespace UnityEngine.EventSystems
 
     public class PointerEventData : BaseEventData
     {
-        public Vector2 position;
         public Vector2 delta;
     }
 

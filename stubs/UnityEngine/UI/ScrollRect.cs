@@ -21,7 +21,6 @@ namespace UnityEngine.UI
         public ScrollRectEvent onValueChanged
         {
             get { return valueChanged; }
-            set { valueChanged = value; }
         }
 
         // 0 = the content's left edge at the screen's left, 1 = its right edge at the screen's right
