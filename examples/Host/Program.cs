@@ -142,7 +142,7 @@ public static class HostProgram
         return go;
     }
 
-    // one line an object: name, position, then its components (sprites and fills shown)
+    // one line an object: name, position, then its components (sprites, tints and fills shown)
     private static void Dump(Transform t, int depth, StringBuilder sb)
     {
         GameObject go = t.gameObject;
@@ -157,6 +157,7 @@ public static class HostProgram
             sb.Append(' ').Append(c.GetType().Name);
             SpriteRenderer sr = c as SpriteRenderer;
             if (sr != null && sr.sprite != null) sb.Append('[').Append(sr.sprite.name).Append(']');
+            if (sr != null && sr.color != Color.white) sb.Append(' ').Append(sr.color);
             UnityEngine.UI.Image img = c as UnityEngine.UI.Image;
             if (img != null && img.fillAmount < 1) sb.Append(string.Format(CultureInfo.InvariantCulture, "[fill {0:F2}]", img.fillAmount));
         }

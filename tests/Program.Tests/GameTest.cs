@@ -82,6 +82,15 @@ namespace Program.Tests
             PlayerLoop.RunFrames(120);
         }
 
+        // a quick tap at one world point, then frames to let what it starts run
+        protected void Tap(Vector3 at)
+        {
+            Input.BeginTouch(0, ScreenOf(at));
+            PlayerLoop.RunFrame();
+            Input.EndTouch(0, ScreenOf(at));
+            PlayerLoop.RunFrames(30);
+        }
+
         protected void DragItem(BaseItem item, Vector3 to)
         {
             Drag(item.model.position, to);

@@ -168,25 +168,28 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void ScenesPublicCallsChangeLightBrushAndItems()
+        public void TapsOnALampAndABrushChangeTheLightAndPaintAndScenesItemCallsWork()
         {
             LightManager light = Singleton<LightManager>.Instance;
-            scene.ChangeSunLight(0.5f);
-            float sunOnly = light.sceneLight;
-            scene.OpenLamp(7, 0.25f);
-            scene.OpenLamp(8, 0.5f);
-            Assert.Equal(sunOnly + 0.75f, light.sceneLight, 3);
-            scene.CloseLamp(7);
-            Assert.Equal(sunOnly + 0.5f, light.sceneLight, 3);
+            BaseItem lamp = scene.GetItemById("lamp1");
+            float dark = light.sceneLight;
+            Tap(lamp.model.position);
+            Assert.Equal(dark + 0.3f, light.sceneLight, 3);
+            Assert.True(lamp.model.Find("Light").gameObject.activeSelf);
+            Tap(lamp.model.position);
+            Assert.Equal(dark, light.sceneLight, 3);
+            Tap(lamp.model.position);
             Assert.Equal(light.sceneLight, Shader.GetGlobalFloat("_SceneLight"));
 
+            BrushItem blue = (BrushItem)scene.GetItemById("brush_blue");
             BrushItem red = (BrushItem)scene.GetItemById("brush_red");
-            scene.ChangeBrush("brush_red");
-            Assert.Equal(BrushItem.State.Up, red.state);
-            Assert.Equal(BrushItem.State.Default, ((BrushItem)scene.GetItemById("brush_blue")).state);
+            Tap(red.model.position);
+            Tap(blue.model.position);
+            Assert.Equal(BrushItem.State.Up, blue.state);
+            Assert.Equal(BrushItem.State.Default, red.state);
             Color32 paint = ((PaintBoardItem)scene.GetItemByScriptType(2)).paintColor;
-            Assert.Equal(red.paintColor.r, paint.r);
-            Assert.Equal(red.paintColor.b, paint.b);
+            Assert.Equal(blue.paintColor.r, paint.r);
+            Assert.Equal(blue.paintColor.b, paint.b);
 
             BaseItem made = scene.CreateItem("cup1", new Vector2(66, 0), 0);
             Assert.Same(made, scene.GetItem(made.archiveData.index));
@@ -197,6 +200,11 @@ namespace Program.Tests
             PlayerLoop.RunFrame();
             Assert.Null(scene.GetItem(juice.archiveData.index));
             Assert.Null(scene.CreateItem("no_such_item", Vector2.zero, 0));
+
+            Restart();
+            OpenHouse("BtnSceneC");
+            Assert.Equal(dark + 0.3f, Singleton<LightManager>.Instance.sceneLight, 3);
+            Assert.True(Singleton<Scene>.Instance.GetItemById("lamp1").model.Find("Light").gameObject.activeSelf);
         }
     }
 }

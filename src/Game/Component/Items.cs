@@ -40,8 +40,6 @@ namespace Game.Component
     public class ItemCreatorCItem : BaseItem { } // 250 产出机物件类脚本
     public class BreakMakerItem : BaseItem { } // 59 制造工具物件类脚本
     public class LipstickItem : BaseItem { } // 261 口红
-    public class LampItem : BaseItem { } // 76 台灯
-    public class LampBItem : BaseItem { } // 262 点击关灯
     public class HadWheelItem : BaseItem { } // 255 拖拽切换模型
     public class ClickAnimChangerItem : BaseItem { } // 85 点击切换动画类物件脚本
     public class SurfboardItem : BaseItem { } // 45 滑板类物件脚本

@@ -1,3 +1,6 @@
+using Game.Core;
+using Game.Main.Model;
+using Game.Main.View;
 using Game.XH;
 using SimpleJSON;
 using UnityEngine;
@@ -133,8 +136,18 @@ namespace Game.Component
 
         public void SetState(State val)
         {
+            if (val != state)
+            {
+                XHTransform.SetLocalXY(model, model.localPosition.x, model.localPosition.y + (val == State.Up ? UP_Y : -UP_Y));
+            }
             state = val;
-            XHTransform.SetLocalXY(model, model.localPosition.x, val == State.Up ? UP_Y : 0);
+        }
+
+        //点击选中这支画笔
+        public override void QuicklyTouch(TouchEventData touchEventData)
+        {
+            base.QuicklyTouch(touchEventData);
+            Singleton<Scene>.Instance.ChangeBrush(itemData.id);
         }
 
         public override void PackData(JSONObject obj)
@@ -152,7 +165,17 @@ namespace Game.Component
         public Color32 paintColor
         {
             get { return archiveData.color; }
-            set { archiveData.color = value; }
+            set
+            {
+                archiveData.color = value;
+                model.Find("Paint").GetComponent<SpriteRenderer>().color = value;
+            }
+        }
+
+        public override void Init(ItemArchiveData data)
+        {
+            base.Init(data);
+            paintColor = data.color;
         }
 
         public override void PackData(JSONObject obj)
@@ -161,4 +184,44 @@ namespace Game.Component
             archiveData.PackParams(obj);
         }
     }
+
+    /// <summary>
+    /// 台灯（scriptType 76）：点击开关灯，开灯时照亮房屋，亮度为配置参数；开关状态保存在存档里
+    /// </summary>
+    public class LampItem : BaseItem
+    {
+        public override void ResetState()
+        {
+            base.ResetState();
+            SetOpen(archiveData.state == 1);
+        }
+
+        public override void QuicklyTouch(TouchEventData touchEventData)
+        {
+            base.QuicklyTouch(touchEventData);
+            SetOpen(archiveData.state != 1);
+        }
+
+        private void SetOpen(bool val)
+        {
+            archiveData.state = val ? 1 : 0;
+            model.Find("Light").gameObject.SetActive(val);
+            if (val)
+            {
+                Singleton<Scene>.Instance.OpenLamp(archiveData.index, float.Parse(itemData.parmsVal[0]));
+            }
+            else
+            {
+                Singleton<Scene>.Instance.CloseLamp(archiveData.index);
+            }
+        }
+
+        public override void PackData(JSONObject obj)
+        {
+            base.PackData(obj);
+            obj["33"] = archiveData.state;
+        }
+    }
+
+    public class LampBItem : LampItem { } // 262 点击关灯
 }
