@@ -70,6 +70,17 @@ namespace Program.Tests
             Assert.Equal("eyeClose", Sprite(seated, "Head/Face/Eye/Sprite"));
 
             CharacterItem standing = (CharacterItem)scene.GetItemById("character2");
+            Camera camera = Singleton<CameraManager>.Instance.camera;
+            Input.BeginTouch(0, camera.WorldToScreenPoint(standing.model.position));
+            foreach ((Vector3 at, Leg.State legs) in new[] { (new Vector3(59.5f, -1.5f), Leg.State.ReadyToSit), (new Vector3(65, 0), Leg.State.Default) })
+            {
+                Input.MoveTouch(0, camera.WorldToScreenPoint(at));
+                PlayerLoop.RunFrames(30);
+                Assert.Equal(legs, standing.model.Find("LeftLeg").GetComponent<CharacterItem.LegTrigger>().leg.state);
+                Assert.Equal(legs, standing.model.Find("RightLeg").GetComponent<CharacterItem.LegTrigger>().leg.state);
+            }
+            Input.EndTouch(0, camera.WorldToScreenPoint(new Vector3(65, 0)));
+            PlayerLoop.RunFrames(120);
             DragItem(standing, new Vector3(59.5f, -1.5f));
             Assert.Equal("chair1", standing.parentItem.itemData.id);
             Assert.Equal(BaseItem.AttachType.Sit, standing.attachType);

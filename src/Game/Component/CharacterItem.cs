@@ -81,6 +81,8 @@ namespace Game.Component
             AddTrigger(body, ItemComponentTrigger.Type.Body);
             AddTrigger(leftHand.lowerArm, ItemComponentTrigger.Type.LeftHand);
             AddTrigger(rightHand.lowerArm, ItemComponentTrigger.Type.RightHand);
+            AddLegTrigger(leftLeg);
+            AddLegTrigger(rightLeg);
             SetPartTriggersEnabled(data.layer != 9);
 
             blinkTime = Random.Range(MIN_BLINK_TIME, MAX_BLINK_TIME);
@@ -178,6 +180,42 @@ namespace Game.Component
             body.GetComponent<BoxCollider2D>().enabled = val;
             leftHand.SetBoxColliderEnabled(val);
             rightHand.SetBoxColliderEnabled(val);
+            //腿在拖拽时也要检测座位
+            leftLeg.SetBoxColliderEnabled(val || isDrag);
+            rightLeg.SetBoxColliderEnabled(val || isDrag);
+        }
+
+        private void AddLegTrigger(Leg leg)
+        {
+            LegTrigger trigger = leg.transform.gameObject.AddComponent<LegTrigger>();
+            trigger.owner = this;
+            trigger.leg = leg;
+        }
+
+        //腿的碰撞器：被拖拽时碰到能坐的物件的平台检测区域（第 11 层，松手时在这里坐下），腿准备坐下；离开时放下
+        public class LegTrigger : MonoBehaviour
+        {
+            public CharacterItem owner;
+            public Leg leg;
+
+            private void OnTriggerEnter2D(Collider2D collision)
+            {
+                BaseItem seat = GetSeat(collision);
+                if (owner.isDrag && seat != null && seat.CanSit())
+                {
+                    leg.AddTargetItem(seat);
+                }
+            }
+
+            private void OnTriggerExit2D(Collider2D collision)
+            {
+                leg.RemoveTargetItem(GetSeat(collision));
+            }
+
+            private static BaseItem GetSeat(Collider2D collision)
+            {
+                return collision.gameObject.layer == 11 ? collision.transform.parent.parent.GetComponent<BaseItem>() : null;
+            }
         }
 
         //拖拽的物件碰到部件：食物靠近嘴巴张嘴，能拿的物件靠近手抬手
