@@ -179,6 +179,34 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ACupPutOnTheEstateCarRidesToTheOtherEstateCarHouseAndStaysThere()
+        {
+            BaseItem car = scene.GetItemByScriptType(153);
+            BaseItem cup = scene.GetItemById("cup1");
+            Drag(new Vector3(60, 3), new Vector3(66, 3));
+            DragItem(cup, car.model.Find("Platform").position);
+            Assert.Same(car, cup.parentItem);
+            Assert.Equal(102, cup.archiveData.mapId);
+            Tap(car.model.position);
+            Assert.Equal(2, scene.GetMapId());
+            Assert.Equal(153, scene.GetItem(cup.archiveData.index).parentItem.itemData.scriptType);
+
+            Restart();
+            OpenHouse("BtnSceneB");
+            Assert.Equal(153, Singleton<Scene>.Instance.GetItem(cup.archiveData.index).parentItem.itemData.scriptType);
+        }
+
+        [Fact]
+        public void TappingTheElevatorArrivesAtTheOtherElevatorHouseWithItsDoorOpen()
+        {
+            Tap(scene.GetItemByScriptType(73).model.position);
+            BaseItem elevator = scene.GetItemByScriptType(73);
+            Assert.Equal(2, scene.GetMapId());
+            Assert.Equal(elevator.transform.position.x, Singleton<CameraManager>.Instance.GetPosition().x, 2);
+            Assert.False(elevator.model.Find("Door").gameObject.activeSelf);
+        }
+
+        [Fact]
         public void TapsOnALampAndABrushChangeTheLightAndPaintAndScenesItemCallsWork()
         {
             LightManager light = Singleton<LightManager>.Instance;

@@ -3558,7 +3558,7 @@ namespace Game.Component
             {
                 if (parentItem != null)
                 {
-                    if (parentItem.itemData.scriptType == 73 || parentItem.itemData.scriptType == 153)
+                    if (parentItem.itemData.scriptType == 73 || parentItem.itemData.scriptType == 153 || parentItem.itemData.scriptType == 185)
                     {
                         obj["57"] = transform.localPosition.x.ToString("F5");
                         obj["58"] = transform.localPosition.y.ToString("F5");

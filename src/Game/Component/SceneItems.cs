@@ -1,4 +1,5 @@
 using Game.Core;
+using Game.Main.Controller;
 using Game.Main.Model;
 using Game.Main.View;
 using Game.XH;
@@ -45,10 +46,50 @@ namespace Game.Component
     }
 
     /// <summary>
+    /// 交通工具（电梯、地产车、缆车）：放在上面的物件用它们共用的地图id，在每个有同一交通工具的房屋里都在它上面；
+    /// 点击后载着它们去下一个有同一交通工具的房屋（配置参数里按房屋顺序列出）
+    /// </summary>
+    public abstract class TransportItem : BaseItem
+    {
+        protected abstract int sharedMapId { get; }
+
+        //出发前：电梯关门，车开走
+        protected abstract void Leave();
+
+        protected override void SetChildItemLayer(BaseItem item, int layer, int mapId)
+        {
+            base.SetChildItemLayer(item, layer, sharedMapId);
+        }
+
+        public override void QuicklyTouch(TouchEventData touchEventData)
+        {
+            base.QuicklyTouch(touchEventData);
+            string[] maps = itemData.parmsVal[0].Split(',');
+            int next = (System.Array.IndexOf(maps, archiveData.mapId.ToString()) + 1) % maps.Length;
+            SceneModel sceneModel = Singleton<SceneModel>.Instance;
+            sceneModel.isElevatorTransfer = sharedMapId == 101;
+            sceneModel.isEstateCarTransfer = sharedMapId == 102;
+            sceneModel.isCableCarTransfer = sharedMapId == 103;
+            Leave();
+            GlobalEventSystem.Fire(new BaseEvent("game.change_scene", (SceneType)int.Parse(maps[next])));
+        }
+    }
+
+    /// <summary>
     /// 电梯（scriptType 73）：门的开关状态
     /// </summary>
-    public class ElevatorItem : BaseItem
+    public class ElevatorItem : TransportItem
     {
+        protected override int sharedMapId
+        {
+            get { return 101; }
+        }
+
+        protected override void Leave()
+        {
+            SetState(State.Close);
+        }
+
         public enum State
         {
             Close,
@@ -75,23 +116,30 @@ namespace Game.Component
     /// <summary>
     /// 载人的车（地产车、缆车）：传送后从画面外开进来
     /// </summary>
-    public class VehicleItem : BaseItem
+    public abstract class VehicleItem : TransportItem
     {
         private const float MOVE_TIME = 1.5f;
         private const float MOVE_DISTANCE = 12f;
         private float moveTime = -1;
         private float targetX;
+        private float stopX; //车停的位置：开动途中保存的是它
 
         //isIn：从画面外开进来停到当前位置
         public void PlayMoveAnim(bool isIn)
         {
             targetX = transform.position.x;
+            stopX = targetX;
             moveTime = 0;
             SetPositionX(isIn ? targetX - MOVE_DISTANCE : targetX);
             if (!isIn)
             {
                 targetX += MOVE_DISTANCE;
             }
+        }
+
+        protected override void Leave()
+        {
+            PlayMoveAnim(false);
         }
 
         protected override void LateUpdate()
@@ -110,10 +158,32 @@ namespace Game.Component
                 ResetAllArchiveDataPosition();
             }
         }
+
+        public override void PackData(JSONObject obj)
+        {
+            base.PackData(obj);
+            if (moveTime >= 0)
+            {
+                obj["2"] = stopX.ToString("F5");
+            }
+        }
     }
 
-    public class EstateCarItem : VehicleItem { } // 153 地产车
-    public class CableCarItem : VehicleItem { } // 185 缆车
+    public class EstateCarItem : VehicleItem // 153 地产车
+    {
+        protected override int sharedMapId
+        {
+            get { return 102; }
+        }
+    }
+
+    public class CableCarItem : VehicleItem // 185 缆车
+    {
+        protected override int sharedMapId
+        {
+            get { return 103; }
+        }
+    }
 
     /// <summary>
     /// 画笔（scriptType 3）：选中时抬起，颜色保存在存档里

@@ -30,6 +30,7 @@ namespace Game.Main.Controller
         {
             GlobalEventSystem.Bind("game.save_data_failed", OnSaveDataFailed);
             GlobalEventSystem.Bind("game.remove_item", OnRemoveItem);
+            GlobalEventSystem.Bind("game.change_scene", OnChangeScene);
         }
 
         //离开房屋时先保存并清理，再打开下一个界面
@@ -132,6 +133,12 @@ namespace Game.Main.Controller
         private void OnSaveDataFailed(BaseEvent evt)
         {
             OCMessageView(true);
+        }
+
+        //交通工具载着乘客去别的房屋
+        private void OnChangeScene(BaseEvent evt)
+        {
+            ChangeScene((SceneType)evt.data);
         }
 
         private void OnRemoveItem(BaseEvent evt)

@@ -41,23 +41,14 @@ namespace Game.Main.View
     /// </summary>
     public class MapViewCarManager : MonoBehaviour
     {
-        // 车速（像素/秒）和街道（Area）的宽度
+        // 车速（像素/秒）
         private const float SPEED = 120f;
-        private const float AREA_WIDTH = 4000f;
 
         private void Update()
         {
             for (int i = 0; i < transform.childCount; i++)
             {
-                Transform car = transform.GetChild(i);
-                Vector3 pos = car.localPosition;
-                pos.x += SPEED * Time.deltaTime;
-                // 开出右边就从左边回来
-                if (pos.x > AREA_WIDTH)
-                {
-                    pos.x = 0;
-                }
-                car.localPosition = pos;
+                MapViewClound.Drift(transform.GetChild(i), SPEED);
             }
         }
     }
@@ -82,14 +73,19 @@ namespace Game.Main.View
 
         private void Update()
         {
-            Vector3 pos = transform.localPosition;
-            pos.x += SPEED * Time.deltaTime;
-            // 飘出右边就从左边回来
+            Drift(transform, SPEED);
+        }
+
+        // 向右移动，出了右边就从左边回来（车也这样开）
+        public static void Drift(Transform trans, float speed)
+        {
+            Vector3 pos = trans.localPosition;
+            pos.x += speed * Time.deltaTime;
             if (pos.x > AREA_WIDTH)
             {
                 pos.x = 0;
             }
-            transform.localPosition = pos;
+            trans.localPosition = pos;
         }
     }
 
