@@ -128,6 +128,15 @@ namespace Program.Tests
             Assert.True(blinked);
             PlayerLoop.RunFrames(30);
             Assert.NotEqual("eyeClose", Sprite(character, "Head/Face/Eye/Sprite"));
+
+            // a character saved with no eye blinks with no eye
+            character.archiveData.eyeId = 0;
+            Restart();
+            OpenHouse("BtnSceneC");
+            character = Singleton<Scene>.Instance.GetItemById("character2");
+            PlayerLoop.RunFrames(600);
+            Assert.Null(character.model.Find("Head/Face/Eye/Sprite").GetComponent<SpriteRenderer>().sprite);
+            Assert.DoesNotContain(logs, l => l.StartsWith("Exception"));
         }
 
         [Fact]
@@ -204,6 +213,14 @@ namespace Program.Tests
             Assert.Equal(2, scene.GetMapId());
             Assert.Equal(elevator.transform.position.x, Singleton<CameraManager>.Instance.GetPosition().x, 2);
             Assert.False(elevator.model.Find("Door").gameObject.activeSelf);
+
+            // a house with no elevator loads whole while the elevator flag is still set
+            Singleton<SceneModel>.Instance.isElevatorTransfer = true;
+            Pointer("UILayer/sceneview/BtnBack");
+            OpenHouse("BtnSceneA");
+            Assert.Equal(3, scene.GetMapId());
+            Assert.False(Singleton<SceneModel>.Instance.isElevatorTransfer);
+            Assert.DoesNotContain(logs, l => l.StartsWith("Exception"));
         }
 
         [Fact]

@@ -576,7 +576,7 @@ namespace Game.Component
                 }
                 else if (moveAnimType == MoveAnimType.Slide)
                 {
-                    if (slideItem == null || transform.position.y <= moveEndPoint.y && accSpeed <= 0)
+                    if (slideItem == null || transform.position.y <= moveEndPoint.y || accSpeed <= 0)
                     {
                         SetPositionY(moveEndPoint.y);
                         moveAnimType = MoveAnimType.Static;
@@ -3496,7 +3496,7 @@ namespace Game.Component
             {
                 if (floatValue != 0)
                 {
-                    obj["49"] = (floatValue % Mathf.PI).ToString("F2");
+                    obj["49"] = (floatValue % (Mathf.PI * 2)).ToString("F2");
                 }
                 if (floatY != 0)
                 {

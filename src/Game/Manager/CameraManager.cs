@@ -19,6 +19,7 @@ namespace Game.Manager
         {
             GameObject go = new GameObject("Main Camera");
             camera = go.AddComponent<Camera>();
+            camera.orthographic = true;
             cameraTrans = go.transform;
             cameraTrans.position = new Vector3(0, 0, -10);
             UpdateSize();

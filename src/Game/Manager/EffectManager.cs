@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using Game.Core;
 using UnityEngine;
 
@@ -9,6 +10,10 @@ namespace Game.Manager
     /// </summary>
     public class EffectManager : Singleton<EffectManager>
     {
+        //每个实例最近一次显示的编号：实例被重新取出后，之前的计时不再回收它
+        private Dictionary<Transform, int> showIds = new Dictionary<Transform, int>();
+        private int lastShowId;
+
         public void ShowEffect(string path, Vector3 position, float time)
         {
             Transform efc = Singleton<GamePoolManager>.Instance.Spawn(path);
@@ -22,13 +27,14 @@ namespace Game.Manager
             {
                 particles[i].Play();
             }
-            Client.Instance.StartCoroutine(DespawnLater(efc, time));
+            showIds[efc] = ++lastShowId;
+            Client.Instance.StartCoroutine(DespawnLater(efc, time, lastShowId));
         }
 
-        private IEnumerator DespawnLater(Transform efc, float time)
+        private IEnumerator DespawnLater(Transform efc, float time, int showId)
         {
             yield return new WaitForSeconds(time);
-            if (efc != null)
+            if (efc != null && showIds[efc] == showId)
             {
                 Singleton<GamePoolManager>.Instance.Despawn(efc);
             }

@@ -900,8 +900,8 @@ namespace Game.Main.View
 					if (elevator != null)
 					{
 						cameraManager.SetPositionX(elevator.transform.position.x);
+						((ElevatorItem)elevator).SetState(ElevatorItem.State.Open);
 					}
-					((ElevatorItem)elevator).SetState(ElevatorItem.State.Open);
 					model.isElevatorTransfer = false;
 				}
 				if (elevator != null)

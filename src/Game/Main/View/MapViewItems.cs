@@ -27,6 +27,7 @@ namespace Game.Main.View
             // 走到头就转身
             if (Mathf.Abs(pos.x - startX) >= WalkDistance)
             {
+                pos.x = startX + dir * WalkDistance;
                 dir = -dir;
                 Vector3 scale = transform.localScale;
                 scale.x = -scale.x;

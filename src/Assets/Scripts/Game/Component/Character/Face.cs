@@ -116,12 +116,12 @@ namespace Game.Component.Character
                 {
                     if (eatTimer % 2 == 0)
                     {
-                        float scale = 1f - animTimer / (100 * 0.001f) * 0.2f;
+                        float scale = 1f - animTimer / (200 * 0.001f) * 0.2f;
                         XHTransform.SetLocalScaleXY(mouth, scale, scale);
                     }
                     else
                     {
-                        float scale = animTimer / (100 * 0.001f) * 0.2f + 0.8f;
+                        float scale = animTimer / (200 * 0.001f) * 0.2f + 0.8f;
                         XHTransform.SetLocalScaleXY(mouth, scale, scale);
                     }
                 }
@@ -194,6 +194,7 @@ namespace Game.Component.Character
             {
                 browId = 0;
                 browSprites[0] = new FaceSpriteData(null, 0, 0);
+                ResetBrow();
                 return;
             }
             BodyData data = SceneModel.Instance.GetBodyData("brow" + id);
@@ -230,7 +231,11 @@ namespace Game.Component.Character
         }
         private void ResetBrow()
         {
-            if (isIll)
+            if (browId == 0)
+            {
+                ChangeSprite(browSprite, null, 0, 0);
+            }
+            else if (isIll)
             {
                 ChangeSprite(browSprite, browSprites[1].sprite, browSprites[1].x, browSprites[1].y);
             }
@@ -245,6 +250,7 @@ namespace Game.Component.Character
             {
                 eyeId = 0;
                 eyeSprites[0] = new FaceSpriteData(null, 0, 0);
+                ResetEye();
                 return;
             }
             BodyData data = SceneModel.Instance.GetBodyData("eye" + id);
@@ -298,7 +304,11 @@ namespace Game.Component.Character
         }
         private void ResetEye()
         {
-            if (isIll)
+            if (eyeId == 0)
+            {
+                ChangeSprite(eyeSprite, null, 0, 0);
+            }
+            else if (isIll)
             {
                 ChangeSprite(eyeSprite, eyeSprites[3].sprite, eyeSprites[3].x, eyeSprites[3].y);
             }
@@ -333,6 +343,7 @@ namespace Game.Component.Character
             {
                 mouthId = 0;
                 mouthSprites[0] = new FaceSpriteData(null, 0, 0);
+                ResetMouth();
                 return;
             }
             BodyData data = SceneModel.Instance.GetBodyData("mouth" + id);
@@ -371,7 +382,11 @@ namespace Game.Component.Character
         }
         private void ResetMouth()
         {
-            if (isIll && mouthState == MouthState.Normal)
+            if (mouthId == 0)
+            {
+                ChangeSprite(mouthSprite, null, 0, 0);
+            }
+            else if (isIll && mouthState == MouthState.Normal)
             {
                 ChangeSprite(mouthSprite, mouthSprites[2].sprite, mouthSprites[2].x, mouthSprites[2].y);
             }

@@ -302,7 +302,7 @@ namespace Game.Component.Character
                     lowerArm.localScale = new Vector3(1f, 1f, 1f);
 
                     normalUpperAngle = NORMAL_UPPER_ANGLE;
-                    minUpperAngle = POWER_FACTOR;
+                    minUpperAngle = 10f;
                     maxUpperAngle = 84f;
                 }
                 else if(state == State.Take)

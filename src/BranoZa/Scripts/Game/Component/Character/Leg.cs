@@ -271,17 +271,17 @@ namespace Game.Component.Character
 
             if(dir == Dir.Left)
             {
+                shoesSprite.sprite = AssetBundleManager.Instance.GetClothingSprite(data.leftSprite);
                 if(!string.IsNullOrEmpty(data.leftSprite))
                 {
-                    shoesSprite.sprite = AssetBundleManager.Instance.GetClothingSprite(data.leftSprite);
                     XHTransform.SetLocalXY(shoesSprite.transform, data.leftX, data.leftY);
                 }
             }
             else
             {
+                shoesSprite.sprite = AssetBundleManager.Instance.GetClothingSprite(data.rightSprite);
                 if(!string.IsNullOrEmpty(data.rightSprite))
                 {
-                    shoesSprite.sprite = AssetBundleManager.Instance.GetClothingSprite(data.rightSprite);
                     XHTransform.SetLocalXY(shoesSprite.transform, data.rightX, data.rightY);
                 }
             }
@@ -336,6 +336,7 @@ namespace Game.Component.Character
                 {
                     upperLeg.localEulerAngles = new Vector3(0, 0, LIE_LEFT_UPPER_ANGLE);
                     lowerLeg.localEulerAngles = new Vector3(0, 0, -LIE_LEFT_LOWER_ANGLE);
+                    lowerLeg.localScale = new Vector3(1f, 1f, 1f);
                 }
                 else 
                 {
@@ -356,6 +357,7 @@ namespace Game.Component.Character
                 {
                     upperLeg.localEulerAngles = new Vector3(0, 0, LIE_LEFT_UPPER_ANGLE);
                     lowerLeg.localEulerAngles = new Vector3(0, 0, -LIE_LEFT_LOWER_ANGLE);
+                    lowerLeg.localScale = new Vector3(1f, 1f, 1f);
                 }
             }
         }
