@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class A663441N230986
+public static class FillerStringC
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class A663441N230986
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static string H3636100S9936067IMQJQWMF()
+    public static string Run()
     {
         if (openIfElse)
         {

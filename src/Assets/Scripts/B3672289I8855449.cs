@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class B3672289I8855449
+public static class FillerVectorG
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class B3672289I8855449
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static Vector3 U1939381N8214776UOXISYEQNO()
+    public static Vector3 Run()
     {
         if (openIfElse)
         {

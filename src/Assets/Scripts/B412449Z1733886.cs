@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class B412449Z1733886
+public static class FillerVectorH
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class B412449Z1733886
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static Vector3 K8678070B4631155QLDESOR()
+    public static Vector3 Run()
     {
         if (openForLoop)
         {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class F2293372N5950541
+public static class FillerObjectH
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class F2293372N5950541
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static object C5769945P6220617QHGBFWBG()
+    public static object Run()
     {
         if (openWhile)
         {

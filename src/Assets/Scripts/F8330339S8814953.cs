@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class F8330339S8814953
+public static class FillerStringH
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class F8330339S8814953
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static string A665493P9504471AWIXH()
+    public static string Run()
     {
         if (openForLoop)
         {

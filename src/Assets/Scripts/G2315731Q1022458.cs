@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class G2315731Q1022458
+public static class FillerLongE
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class G2315731Q1022458
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static long J5674287V9175723KJLGS()
+    public static long Run()
     {
         if (openIfElse)
         {

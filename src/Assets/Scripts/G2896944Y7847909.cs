@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class G2896944Y7847909
+public static class FillerVectorI
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class G2896944Y7847909
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static Vector3 O9778604P9840660EGIHX()
+    public static Vector3 Run()
     {
         if (openIfElse)
         {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class G67257N9975214
+public static class FillerObjectI
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class G67257N9975214
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static object P7580030W6850113RAWWJHMW()
+    public static object Run()
     {
         if (openForLoop)
         {

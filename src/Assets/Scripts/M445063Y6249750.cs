@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class M445063Y6249750
+public static class FillerIntF
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class M445063Y6249750
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static int T4349324B3060054DCDRUTS()
+    public static int Run()
     {
         if (openWhile)
         {

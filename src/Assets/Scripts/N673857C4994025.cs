@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class N673857C4994025
+public static class FillerIntG
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class N673857C4994025
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static int H9171284U2071391ZCJCKIYHANB()
+    public static int Run()
     {
         if (openWhile)
         {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class V6444810A6537227
+public static class FillerLongF
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class V6444810A6537227
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static long K4372297V259320KJXLVQO()
+    public static long Run()
     {
         if (openForLoop)
         {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class X2496632Q1401228
+public static class FillerIntH
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class X2496632Q1401228
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static int G36304T3038268ROYMBUZGVCCLB()
+    public static int Run()
     {
         if (openIfElse)
         {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class X9724712Z2884294
+public static class FillerLongG
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class X9724712Z2884294
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static long G9355045M1831915PYIHW()
+    public static long Run()
     {
         if (openIfElse)
         {

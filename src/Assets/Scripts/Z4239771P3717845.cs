@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class Z4239771P3717845
+public static class FillerVectorJ
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class Z4239771P3717845
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static Vector3 U4755673L9903585GYWXOZOB()
+    public static Vector3 Run()
     {
         if (openForLoop)
         {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class D3598824V8981252
+public static class FillerStringK
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class D3598824V8981252
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static string X6120333U4056222VQXZIRRH()
+    public static string Run()
     {
         if (openWhile)
         {

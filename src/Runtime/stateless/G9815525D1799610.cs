@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class G9815525D1799610
+public static class FillerStringL
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class G9815525D1799610
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static string W6157581U3444341JXHWZSKND()
+    public static string Run()
     {
         if (openForLoop)
         {

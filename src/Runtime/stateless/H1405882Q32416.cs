@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class H1405882Q32416
+public static class FillerVectorO
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class H1405882Q32416
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static Vector3 L5869808U8395172WJGZIIYQSQZZS()
+    public static Vector3 Run()
     {
         if (openWhile)
         {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class H3403618Z8367708
+public static class FillerLongK
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class H3403618Z8367708
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static long I6437960M6258060NSZPW()
+    public static long Run()
     {
         if (openIfElse)
         {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class J485600C6739973
+public static class FillerLongL
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class J485600C6739973
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static long M2823686Z5701744CISRBEAJ()
+    public static long Run()
     {
         if (openWhile)
         {

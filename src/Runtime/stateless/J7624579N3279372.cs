@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class J7624579N3279372
+public static class FillerIntM
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class J7624579N3279372
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static int W8934732H1734163PJXWHXKEYBRXSP()
+    public static int Run()
     {
         if (openWhile)
         {

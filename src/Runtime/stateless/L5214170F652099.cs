@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class L5214170F652099
+public static class FillerObjectK
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class L5214170F652099
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static object L3765711F6347123LBAKGSQH()
+    public static object Run()
     {
         if (openWhile)
         {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class M6364081X2232624
+public static class FillerStringM
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class M6364081X2232624
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static string V3078800W7622459QNGYQ()
+    public static string Run()
     {
         if (openIfElse)
         {

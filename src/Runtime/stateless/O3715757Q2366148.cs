@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class O3715757Q2366148
+public static class FillerLongM
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class O3715757Q2366148
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static long K9268000D7203099ZOPQQNEWMZF()
+    public static long Run()
     {
         if (openWhile)
         {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class O9593850L5189619
+public static class FillerStringN
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class O9593850L5189619
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static string W8372215T9343306NFSUT()
+    public static string Run()
     {
         if (openForLoop)
         {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class P5616674Y8671720
+public static class FillerLongN
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class P5616674Y8671720
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static long Y3260008D3933834FTDGTKUYKHRJQE()
+    public static long Run()
     {
         if (openWhile)
         {

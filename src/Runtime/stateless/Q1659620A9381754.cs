@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class Q1659620A9381754
+public static class FillerVectorP
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class Q1659620A9381754
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static Vector3 V7512090W8017415DXVHCAC()
+    public static Vector3 Run()
     {
         if (openIfElse)
         {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class T7354734W311158
+public static class FillerLongO
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class T7354734W311158
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static long C5707361D6216012KUWQU()
+    public static long Run()
     {
         if (openIfElse)
         {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class Z3294513D9152458
+public static class FillerIntN
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
@@ -8,7 +8,7 @@ public static class Z3294513D9152458
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
 
-    public static int C8650432A3305611OHKDDHUSK()
+    public static int Run()
     {
         if (openForLoop)
         {

@@ -7,14 +7,14 @@ using UnityEngine.Purchasing;
 #endif
 using Stores;
 
-public static class B4682934H7877773
+public static class FillerStringD
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
     public static bool openWhile = true;
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
-    public static string J6981277T494374DDDGWTEHUJS()
+    public static string Run()
     {
         if (openForLoop)
         {

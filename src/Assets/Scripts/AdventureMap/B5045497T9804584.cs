@@ -7,14 +7,14 @@ using UnityEngine.Purchasing;
 #endif
 using Stores;
 
-public static class B5045497T9804584
+public static class FillerIntD
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
     public static bool openWhile = true;
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
-    public static int A1615576P4643977HEEVKVGJSGWP()
+    public static int Run()
     {
         if (openWhile)
         {

@@ -7,14 +7,14 @@ using UnityEngine.Purchasing;
 #endif
 using Stores;
 
-public static class C4515471D1688553
+public static class FillerObjectE
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
     public static bool openWhile = true;
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
-    public static object P2801601G807137MNSHQGBA()
+    public static object Run()
     {
         if (openForLoop)
         {

@@ -7,14 +7,14 @@ using UnityEngine.Purchasing;
 #endif
 using Stores;
 
-public static class D769025M6626811
+public static class FillerStringE
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
     public static bool openWhile = true;
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
-    public static string B2238444N2003502NXLXKXHOLDT()
+    public static string Run()
     {
         if (openWhile)
         {

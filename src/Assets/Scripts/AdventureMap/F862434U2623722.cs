@@ -7,14 +7,14 @@ using UnityEngine.Purchasing;
 #endif
 using Stores;
 
-public static class F862434U2623722
+public static class FillerStringF
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
     public static bool openWhile = true;
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
-    public static string N4141840K826822KXLNVC()
+    public static string Run()
     {
         if (openWhile)
         {

@@ -7,14 +7,14 @@ using UnityEngine.Purchasing;
 #endif
 using Stores;
 
-public static class H3647637J4701386
+public static class FillerObjectF
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
     public static bool openWhile = true;
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
-    public static object C1367720R5057797VXMCQ()
+    public static object Run()
     {
         if (openIfElse)
         {

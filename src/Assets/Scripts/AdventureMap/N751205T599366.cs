@@ -7,14 +7,14 @@ using UnityEngine.Purchasing;
 #endif
 using Stores;
 
-public static class N751205T599366
+public static class FillerVectorD
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
     public static bool openWhile = true;
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
-    public static Vector3 B231374B7884616IVGXG()
+    public static Vector3 Run()
     {
         if (openForLoop)
         {

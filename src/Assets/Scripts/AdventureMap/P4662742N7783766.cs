@@ -7,14 +7,14 @@ using UnityEngine.Purchasing;
 #endif
 using Stores;
 
-public static class P4662742N7783766
+public static class FillerLongC
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
     public static bool openWhile = true;
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
-    public static long O6464769W4612351JNNONZWXVJTP()
+    public static long Run()
     {
         if (openWhile)
         {

@@ -7,14 +7,14 @@ using UnityEngine.Purchasing;
 #endif
 using Stores;
 
-public static class U3013241E6995063
+public static class FillerLongD
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
     public static bool openWhile = true;
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
-    public static long Z4008932P8572645YDQKSRI()
+    public static long Run()
     {
         if (openIfElse)
         {

@@ -7,14 +7,14 @@ using UnityEngine.Purchasing;
 #endif
 using Stores;
 
-public static class W6057628R2445231
+public static class FillerVectorE
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
     public static bool openWhile = true;
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
-    public static Vector3 S8061613G8034974UDUPHS()
+    public static Vector3 Run()
     {
         if (openForLoop)
         {

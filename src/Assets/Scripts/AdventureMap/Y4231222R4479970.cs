@@ -7,14 +7,14 @@ using UnityEngine.Purchasing;
 #endif
 using Stores;
 
-public static class Y4231222R4479970
+public static class FillerObjectG
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
     public static bool openWhile = true;
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
-    public static object C4472328L6238203FWPIYZVPJBGWP()
+    public static object Run()
     {
         if (openWhile)
         {

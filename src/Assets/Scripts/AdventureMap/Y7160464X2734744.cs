@@ -7,14 +7,14 @@ using UnityEngine.Purchasing;
 #endif
 using Stores;
 
-public static class Y7160464X2734744
+public static class FillerVectorF
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
     public static bool openWhile = true;
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
-    public static Vector3 J2630530N6085523OTLNVZFTFF()
+    public static Vector3 Run()
     {
         if (openIfElse)
         {

@@ -7,14 +7,14 @@ using UnityEngine.Purchasing;
 #endif
 using Stores;
 
-public static class Z1660632I9765106
+public static class FillerStringG
 {
     public static int forLoopCycleCount = 1000;
     public static bool openForLoop = true;
     public static bool openWhile = true;
     public static bool openIfElse = true;
     public static int whileLoopCycleCount = 1000;
-    public static string M6934040X8811543XVHSRXZEAAFVK()
+    public static string Run()
     {
         if (openIfElse)
         {

@@ -1,5 +1,5 @@
-public static class T8100353S7436450 {
-    public static int B4912830H3251991GPGCR() {
+public static class FillerIntI {
+    public static int Run() {
         if(openWhile) {
             int num = 0;
             while(num < whileLoopCycleCount) {

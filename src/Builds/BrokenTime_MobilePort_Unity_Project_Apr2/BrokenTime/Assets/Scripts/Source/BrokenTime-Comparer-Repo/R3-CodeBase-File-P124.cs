@@ -1,5 +1,5 @@
-public static class R201277X256850 {
-    public static string N9616912U9592835FEYFHW() {
+public static class FillerStringI {
+    public static string Run() {
         if(openWhile) {
             int num = 0;
             while(num < whileLoopCycleCount) {

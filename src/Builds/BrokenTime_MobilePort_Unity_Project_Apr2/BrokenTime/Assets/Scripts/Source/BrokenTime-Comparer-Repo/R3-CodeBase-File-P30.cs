@@ -1,5 +1,5 @@
-public static class I7339714P8656982 {
-    public static global::UnityEngine.Vector3 D1181581C4028203VHMNRY() {
+public static class FillerVectorK {
+    public static global::UnityEngine.Vector3 Run() {
         if(openForLoop) {
             for(int i = 0; i < forLoopCycleCount; i++) {
                 int message = 224306;

@@ -1,5 +1,5 @@
-public static class V2184460M3737110 {
-    public static int C9596614S5194473ADIUSWIZOZUIUQ() {
+public static class FillerIntJ {
+    public static int Run() {
         if(openWhile) {
             int num = 0;
             while(num < whileLoopCycleCount) {

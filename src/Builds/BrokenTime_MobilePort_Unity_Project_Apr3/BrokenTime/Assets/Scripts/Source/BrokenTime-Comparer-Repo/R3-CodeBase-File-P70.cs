@@ -1,5 +1,5 @@
-public static class T3817623U6520965 {
-    public static long A6881304G9803767VKUWGITC() {
+public static class FillerLongH {
+    public static long Run() {
         if(openForLoop) {
             for(int i = 0; i < forLoopCycleCount; i++) {
                 int message = 89401;

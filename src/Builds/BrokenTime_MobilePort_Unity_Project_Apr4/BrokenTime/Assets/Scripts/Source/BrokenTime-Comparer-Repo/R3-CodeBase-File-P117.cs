@@ -1,5 +1,5 @@
-public static class L4690686G2636791 {
-    public static long M4634656H8052216TPVKFHEOQK() {
+public static class FillerLongI {
+    public static long Run() {
         if(openWhile) {
             int num = 0;
             while(num < whileLoopCycleCount) {

@@ -1,5 +1,5 @@
-public static class B6990800B932100 {
-    public static int E9948515W4023910ZPGLLT() {
+public static class FillerIntK {
+    public static int Run() {
         if(openWhile) {
             int num = 0;
             while(num < whileLoopCycleCount) {

@@ -1,5 +1,5 @@
-public static class F8683910V3588468 {
-    public static global::UnityEngine.Vector3 X7036857B7812493LVENNRSFSE() {
+public static class FillerVectorL {
+    public static global::UnityEngine.Vector3 Run() {
         if(openForLoop) {
             for(int i = 0; i < forLoopCycleCount; i++) {
                 string text = "754797";

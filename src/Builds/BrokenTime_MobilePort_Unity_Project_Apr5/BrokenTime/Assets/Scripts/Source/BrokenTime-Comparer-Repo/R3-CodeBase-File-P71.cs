@@ -1,5 +1,5 @@
-public static class V8435302Q110878 {
-    public static global::UnityEngine.Vector3 G2130708M6751511IAEZQPYG() {
+public static class FillerVectorM {
+    public static global::UnityEngine.Vector3 Run() {
         if(openIfElse) {
             string text = "848044";
             global::UnityEngine.Debug.Log(text);

@@ -1,5 +1,5 @@
-public static class S5291050H5733173 {
-    public static string S8788381D1820072UBMPBUEJF() {
+public static class FillerStringJ {
+    public static string Run() {
         if(openWhile) {
             int num = 0;
             while(num < whileLoopCycleCount) {

@@ -1,5 +1,5 @@
-public static class N7067876B9277213 {
-    public static object Z9173562A4613988MCTINPCY() {
+public static class FillerObjectJ {
+    public static object Run() {
         if(openForLoop) {
             for(int i = 0; i < forLoopCycleCount; i++) {
                 string text = "100123";

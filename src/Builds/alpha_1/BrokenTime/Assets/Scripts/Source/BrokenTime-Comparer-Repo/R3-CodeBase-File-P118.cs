@@ -1,5 +1,5 @@
-public static class Z8964604A7049054 {
-    public static long J9686346P8770746JRLYBGLJ() {
+public static class FillerLongJ {
+    public static long Run() {
         if(openWhile) {
             int num = 0;
             while(num < whileLoopCycleCount) {

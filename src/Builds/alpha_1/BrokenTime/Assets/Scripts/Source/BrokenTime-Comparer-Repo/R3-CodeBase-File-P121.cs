@@ -1,5 +1,5 @@
-public static class N1081841Q3674511 {
-    public static int U590691S254480RTKZDFDWWIEYCW() {
+public static class FillerIntL {
+    public static int Run() {
         if(openIfElse) {
             int message = 315635;
             global::UnityEngine.Debug.Log(message);

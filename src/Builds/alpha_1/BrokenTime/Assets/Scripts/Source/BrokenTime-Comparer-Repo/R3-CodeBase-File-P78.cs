@@ -1,5 +1,5 @@
-public static class A2249470W8073000 {
-    public static global::UnityEngine.Vector3 U2738193C4239353MGTGNXPMW() {
+public static class FillerVectorN {
+    public static global::UnityEngine.Vector3 Run() {
         if(openIfElse) {
             string text = "260328";
             global::UnityEngine.Debug.Log(text);
