@@ -381,8 +381,7 @@ namespace Game.Main.View
 		#region 初始化物件模型
 		private void AddItemModelLoader(Transform trans, int layer)
 		{
-			int l = trans.childCount;
-			for (int i = l - 1; i >= 0; i--)
+			for (int i = trans.childCount - 1; i >= 0; i--)
 			{
 				Transform item = trans.GetChild(i);
 				ItemData itemData = null;
@@ -603,8 +602,7 @@ namespace Game.Main.View
 
 		private void ClearItem(Transform trans)
 		{
-			int l = trans.childCount;
-			for (int i = l - 1; i >= 0; i--)
+			for (int i = trans.childCount - 1; i >= 0; i--)
 			{
 				Object.DestroyImmediate(trans.GetChild(i).gameObject);
 			}
@@ -638,8 +636,7 @@ namespace Game.Main.View
 			needLoadItemIds.Add(data.id);
 			if (!modelLoaderDic.ContainsKey(data.model))
 			{
-				string path = PathConst.MODEL + data.model;
-				ResourceLoader loader = new ResourceLoader(path, data.model + ".prefab", true);
+				ResourceLoader loader = new ResourceLoader(PathConst.MODEL + data.model, data.model + ".prefab", true);
 				loader.Bind(LoadEvent.LOAD_COMPLETE, OnModelLoadComplete);
 				modelLoaderDic.Add(data.model, loader);
 			}
@@ -731,7 +728,7 @@ namespace Game.Main.View
 		{
 			needLoadResNum--;
 			ResourceLoader loader = evt.sender as ResourceLoader;
-			GamePoolManager.Instance.InitPrefabPool(loader.path, ((GameObject)(loader.resource)).transform, 1, 50);
+			GamePoolManager.Instance.InitPrefabPool(loader.path, ((GameObject)loader.resource).transform, 1, 50);
 			loader.Destroy();
 			if (needLoadResNum <= 0)
 			{
@@ -787,31 +784,27 @@ namespace Game.Main.View
 			}
 			for (int i = 0; i < model.storageboxData.Count; i++)
 			{
-				ItemArchiveData itemData = model.storageboxData[i];
-				InitItem(itemData, false, true);
+				InitItem(model.storageboxData[i], false, true);
 			}
 			if (isElevatorLoaded)
 			{
 				for (int i = 0; i < model.elevatorData.Count; i++)
 				{
-					ItemArchiveData itemData = model.elevatorData[i];
-					InitItem(itemData, false, true);
+					InitItem(model.elevatorData[i], false, true);
 				}
 			}
 			if (isEstateCarLoaded)
 			{
 				for (int i = 0; i < model.estateCarData.Count; i++)
 				{
-					ItemArchiveData itemData = model.estateCarData[i];
-					InitItem(itemData, false, true);
+					InitItem(model.estateCarData[i], false, true);
 				}
 			}
 			if (isCableCarExist)
 			{
 				for (int i = 0; i < model.cableCarData.Count; i++)
 				{
-					ItemArchiveData itemData = model.cableCarData[i];
-					InitItem(itemData, false, true);
+					InitItem(model.cableCarData[i], false, true);
 				}
 			}
 
@@ -989,8 +982,7 @@ namespace Game.Main.View
 			{
 				if (modelLoaderDic.ContainsKey(data.model))
 				{
-					ItemArchiveData archiveData = BaseItem.CreateBasicData(data, layer, pos.x, pos.y);
-					return InitItem(archiveData, false);
+					return InitItem(BaseItem.CreateBasicData(data, layer, pos.x, pos.y), false);
 				}
 				else
 				{
@@ -1744,13 +1736,12 @@ namespace Game.Main.View
 
 		private Touch NewTouch(TouchPhase phase, Vector3 pos)
 		{
-			Touch touch = new Touch()
+			return new Touch()
 			{
 				fingerId = 0,
 				phase = phase,
 				position = pos,
 			};
-			return touch;
 		}
 
 		public void TouchDown(Touch touch)
@@ -1854,7 +1845,6 @@ namespace Game.Main.View
 			if (hit.collider != null)
 			{
 				touchEvtData.inSBArea = true;
-				return false;
 			}
 			return false;
 		}
@@ -1991,7 +1981,7 @@ namespace Game.Main.View
 			//锁定收集箱滑动变量
 			if (clrStorageBoxTouchId == touch.fingerId)
 			{
-				targetSBY = storageBox.CalBoxMoveY((targetSBY + (touch.position.y - touchEventData.lastTouchPos.y) * cameraManager.pixelWSize));
+				targetSBY = storageBox.CalBoxMoveY(targetSBY + (touch.position.y - touchEventData.lastTouchPos.y) * cameraManager.pixelWSize);
 				sbMoveType = StorageBoxMoveType.Follow;
 				touchEventData.lastTouchPos = touch.position;
 			}
@@ -2109,10 +2099,10 @@ namespace Game.Main.View
 			ReleaseClrStorageBoxTouch(touch.fingerId);
 		}
 
-		private void ReleaseClrStorageBoxTouch(int figureId)
+		private void ReleaseClrStorageBoxTouch(int fingerId)
 		{
 			//松开锁定收集箱滑动变量
-			if (clrStorageBoxTouchId == figureId)
+			if (clrStorageBoxTouchId == fingerId)
 			{
 				clrStorageBoxTouchId = -1;
 				targetSBY = storageBox.CalBoxStaticY(targetSBY);
@@ -2377,7 +2367,7 @@ namespace Game.Main.View
 			return null;
 		}
 
-		public List<BaseItem> GetItemByType(int type)
+		public List<BaseItem> GetItemsByType(int type)
 		{
 			List<BaseItem> list = new List<BaseItem>();
 			for (int i = 0; i < items.Count; i++)
