@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.IO.Compression;
 using UnityEngine;
 using DG.Tweening;
 using Game.Core;
@@ -167,8 +165,8 @@ namespace Game.Component
             new Vector2(-2,-2),new Vector2(2,-2),new Vector2(-2,2),new Vector2(2,2),new Vector2(-2,-1),new Vector2(2,-1),
             new Vector2(-2,1),new Vector2(2,1),new Vector2(-2,0),new Vector2(2,0),
         };
-        protected float an;
-        protected float ao;
+        protected float curAngle;
+        protected float targetAngle;
         private bool forceStand;
         private float angleDif;
         protected List<Transform> platforms;
@@ -707,17 +705,17 @@ namespace Game.Component
             }
             if (rotateAnimType==RotateAnimType.Rotation)
             {
-                angleDif = Mathf.Abs(an - ao);
+                angleDif = Mathf.Abs(curAngle - targetAngle);
                 if (((angleDif>180)? Mathf.Abs(angleDif-360):angleDif)<0.4f)
                 {
-                    an = ao;
+                    curAngle = targetAngle;
                     rotateAnimType = RotateAnimType.Static;
                 }
                 else
                 {
-                    an = Mathf.LerpAngle(an, ao, Time.deltaTime*10);
+                    curAngle = Mathf.LerpAngle(curAngle, targetAngle, Time.deltaTime*10);
                 }
-                SetLocalRotation(new Vector3(0,0,an));
+                SetLocalRotation(new Vector3(0,0,curAngle));
             }
         }
 
@@ -1019,7 +1017,7 @@ namespace Game.Component
                     BaseItem thatItem = collision.transform.parent.GetComponent<BaseItem>();
                     if (thatItem != null)
                     {
-                        if (!ContainerItemColl(thatItem, null, null, itemColls))
+                        if (!ContainsItemColl(thatItem, null, null, itemColls))
                         {
                             ColliderData data = new ColliderData(collision, thatItem);
                             itemColls.Add(data);
@@ -1033,7 +1031,7 @@ namespace Game.Component
                     BaseItem thatItem = collision.transform.parent.parent.GetComponent<BaseItem>();
                     if (thatItem != null)
                     {
-                        if (!ContainerItemColl(null, null, collision, platformColls))
+                        if (!ContainsItemColl(null, null, collision, platformColls))
                         {
                             ColliderData data = new ColliderData(collision, thatItem);
                             platformColls.Add(data);
@@ -1046,7 +1044,7 @@ namespace Game.Component
                     ItemComponentTrigger trigger = collision.gameObject.GetComponent<ItemComponentTrigger>();
                     if (trigger != null)
                     {
-                        if (!ContainerItemColl(null, trigger, null, itemCompColls))
+                        if (!ContainsItemColl(null, trigger, null, itemCompColls))
                         {
                             ColliderData data = new ColliderData(collision, trigger);
                             itemCompColls.Add(data);
@@ -1091,7 +1089,7 @@ namespace Game.Component
         /// <summary>
         /// 容器中是否存在碰撞对象
         /// </summary>
-        private bool ContainerItemColl(BaseItem item, ItemComponentTrigger trigger, Collider2D coll, List<ColliderData> list)
+        private bool ContainsItemColl(BaseItem item, ItemComponentTrigger trigger, Collider2D coll, List<ColliderData> list)
         {
             for (int i = 0; i < list.Count; i++)
             {
@@ -1372,7 +1370,7 @@ namespace Game.Component
             if (isDiving)
             {
                 AddBubbleEfc(efcName);
-                if (!needFloat && Mathf.Abs(accSpeedY) != 0)
+                if (!needFloat && accSpeedY != 0)
                 {
                     accSpeedY *= 0.05f;
                     moveYInitV = 1;
@@ -1673,9 +1671,9 @@ namespace Game.Component
 
         public void RotateToAngle(float angle)
         {
-            ao = angle;
-            an = GetLocalRotation().eulerAngles.z;
-            if (an != ao)
+            targetAngle = angle;
+            curAngle = GetLocalRotation().eulerAngles.z;
+            if (curAngle != targetAngle)
             {
                 rotateAnimType = RotateAnimType.Rotation;
             }
@@ -1888,17 +1886,16 @@ namespace Game.Component
         {
             if (needCheckPlatform)
             {
-                RaycastHit2D[] hit = Physics2D.RaycastAll(position, Vector2.zero, 15, 1 << 11);
+                RaycastHit2D[] hits = Physics2D.RaycastAll(position, Vector2.zero, 15, 1 << 11);
                 List<ColliderData> datas = new List<ColliderData>();
-                for (int i = 0; i < hit.Length; i++)
+                for (int i = 0; i < hits.Length; i++)
                 {
-                    BaseItem thatItem = hit[i].collider.transform.parent.parent.GetComponent<BaseItem>();
+                    BaseItem thatItem = hits[i].collider.transform.parent.parent.GetComponent<BaseItem>();
                     if (thatItem != null)
                     {
-                        if (!ContainerItemColl(null, null, hit[i].collider, datas))
+                        if (!ContainsItemColl(null, null, hits[i].collider, datas))
                         {
-                            ColliderData data = new ColliderData(hit[i].collider, thatItem);
-                            datas.Add(data);
+                            datas.Add(new ColliderData(hits[i].collider, thatItem));
                         }
                     }
                 }
@@ -2567,7 +2564,7 @@ namespace Game.Component
                         PlacePointData point = CheckPlatform(transform.position, 10, platformTrans, onlyCheckDown, true, CalculatePlaceAngle(platform));
                         if (point.result)
                         {
-                            FreeFall(transform.position, point.position, !(platform.itemData.placeAnimType == 1));
+                            FreeFall(transform.position, point.position, platform.itemData.placeAnimType != 1);
                             platform.AttachItem(this, (DepthType)platform.itemData.placeSortType, AttachType.Place, false);
                             return true;
                         }
@@ -2584,7 +2581,7 @@ namespace Game.Component
                 for (int i = 0; i < itemData.canPlaceTypes.Length; i++)
                 {
                     int type = itemData.canPlaceTypes[i];
-                    if (type == 6666 || (type == 0 && item.itemData.placeType != 0) || (type != 0 && type == item.itemData.placeType) || (type == 1024 && item.itemData.scriptType == 1))
+                    if (type == 6666 || (type == 0 && item.itemData.placeType != PlaceType.NoPlace) || (type != 0 && type == item.itemData.placeType) || (type == 1024 && item.itemData.scriptType == 1))
                     {
                         return true;
                     }
@@ -2655,7 +2652,7 @@ namespace Game.Component
                 {
                     if (item.parentItem != null)
                     {
-                        if (typeof(CharacterItem).IsAssignableFrom(item.parentItem.GetType()))
+                        if (item.parentItem is CharacterItem)
                         {
                             ReleaseAttachItem(item);
                             continue;
@@ -2926,9 +2923,9 @@ namespace Game.Component
             {
                 if (item.itemData.scriptType == 1)
                 {
-                    CharacterItem container = (CharacterItem)item;
-                    container.ChangeAnimation(CharacterAnimator.AnimName.Sit);
-                    if (container.animator.animName == CharacterAnimator.AnimName.Sit)
+                    CharacterItem character = (CharacterItem)item;
+                    character.ChangeAnimation(CharacterAnimator.AnimName.Sit);
+                    if (character.animator.animName == CharacterAnimator.AnimName.Sit)
                     {
                         if (itemData.sitType == 1 || itemData.sitType == 3)
                         {
@@ -2969,12 +2966,12 @@ namespace Game.Component
             {
                 if (item.itemData.scriptType == 1)
                 {
-                    CharacterItem container = (CharacterItem)item;
-                    container.ChangeAnimation(CharacterAnimator.AnimName.LieLeft);
-                    if (container.animator.animName == CharacterAnimator.AnimName.LieLeft)
+                    CharacterItem character = (CharacterItem)item;
+                    character.ChangeAnimation(CharacterAnimator.AnimName.LieLeft);
+                    if (character.animator.animName == CharacterAnimator.AnimName.LieLeft)
                     {
                         item.SetParent(GetLiePoint());
-                        container.ChangeFaceAnimation(Face.State.Sleep);
+                        character.ChangeFaceAnimation(Face.State.Sleep);
                         if (updatePosition)
                         {
                             item.SetLocalPosition(0, 0);
@@ -2994,12 +2991,12 @@ namespace Game.Component
             {
                 if (item.itemData.scriptType == 1)
                 {
-                    CharacterItem container = (CharacterItem)item;
-                    container.ChangeAnimation(CharacterAnimator.AnimName.LieRight);
-                    if (container.animator.animName == CharacterAnimator.AnimName.LieRight)
+                    CharacterItem character = (CharacterItem)item;
+                    character.ChangeAnimation(CharacterAnimator.AnimName.LieRight);
+                    if (character.animator.animName == CharacterAnimator.AnimName.LieRight)
                     {
                         item.SetParent(GetLiePoint());
-                        container.ChangeFaceAnimation(Face.State.Sleep);
+                        character.ChangeFaceAnimation(Face.State.Sleep);
                         if (updatePosition)
                         {
                             item.SetLocalPosition(0, 0);
@@ -3019,12 +3016,12 @@ namespace Game.Component
             {
                 if (item.itemData.scriptType == 1)
                 {
-                    CharacterItem container = (CharacterItem)item;
-                    container.ChangeAnimation(CharacterAnimator.AnimName.LieCenter);
-                    if (container.animator.animName == CharacterAnimator.AnimName.LieCenter)
+                    CharacterItem character = (CharacterItem)item;
+                    character.ChangeAnimation(CharacterAnimator.AnimName.LieCenter);
+                    if (character.animator.animName == CharacterAnimator.AnimName.LieCenter)
                     {
                         item.SetParent(GetLiePoint());
-                        container.ChangeFaceAnimation(Face.State.Sleep);
+                        character.ChangeFaceAnimation(Face.State.Sleep);
                         if (updatePosition)
                         {
                             item.SetLocalPosition(0, 0);
@@ -3119,10 +3116,10 @@ namespace Game.Component
         {
             if (model != null)
             {
-                Transform model2 = model.Find("DestroyPoint");
-                if (model2 != null)
+                Transform destroyPoint = model.Find("DestroyPoint");
+                if (destroyPoint != null)
                 {
-                    return model2;
+                    return destroyPoint;
                 }
                 else
                 {
@@ -3632,8 +3629,7 @@ namespace Game.Component
             {
                 nodeData += list[i].item.archiveData.index + "," + (int)list[i].item.attachType +"|" ;
             }
-            nodeData = nodeData.Substring(0, nodeData.Length - 1);
-            return nodeData;
+            return nodeData.Substring(0, nodeData.Length - 1);
         }
 
         public static ItemArchiveData UnpackData(JSONObject obj, ItemData itemData)
@@ -3641,20 +3637,20 @@ namespace Game.Component
             ItemArchiveData data = new ItemArchiveData();
             data.itemData = itemData;
             data.index = (uint)(float)obj["0"];
-            data.mapId = (int)obj["54"];
-            data.x = (float)obj["2"];
-            data.y = (float)obj["3"];
+            data.mapId = obj["54"];
+            data.x = obj["2"];
+            data.y = obj["3"];
             data.resetPlace = obj["66"] == 1;
             data.placeX = obj["67"];
             data.placeY = obj["68"];
             data.layer = (byte)(int)obj["4"];
-            data.dirX = (int)obj["5"];
+            data.dirX = obj["5"];
             data.createParentIndex = (uint)(float)obj["6"];
-            data.floatValue=(float)obj["49"];
-            data.floatY = (float)obj["50"];
-            data.floatRange = (float)obj["51"];
-            data.waterHeight = (float)obj["52"];
-            data.state = (int)obj["33"];
+            data.floatValue=obj["49"];
+            data.floatY = obj["50"];
+            data.floatRange = obj["51"];
+            data.waterHeight = obj["52"];
+            data.state = obj["33"];
             string createIndexData = obj["7"];
             if (!string.IsNullOrEmpty(createIndexData))
             {
@@ -3672,40 +3668,40 @@ namespace Game.Component
             data.localX = obj["57"];
             data.localY = obj["58"];
             data.putParentItemIndex = (uint)(float)obj["69"];
-            data.putParentItemAttachType = (int)obj["70"];
-            data.putParentItemDepthType = (int)obj["71"];
+            data.putParentItemAttachType = obj["70"];
+            data.putParentItemDepthType = obj["71"];
             if (itemData.scriptType == 1)
             {
-                data.intParam1 = (int)obj["59"];
-                data.headId = (int)obj["13"];
-                data.hairId = (int)obj["14"];
-                data.bodyId = (int)obj["15"];
-                data.topsId = (int)obj["16"];
-                data.topsIconId = (int)obj["17"];
-                data.pantsId = (int)obj["18"];
-                data.shoesId = (int)obj["19"];
-                data.browId = (int)obj["20"];
-                data.eyeId = (int)obj["21"];
-                data.noseId = (int)obj["22"];
-                data.mouthId = (int)obj["23"];
-                data.featureId = (int)obj["55"];
+                data.intParam1 = obj["59"];
+                data.headId = obj["13"];
+                data.hairId = obj["14"];
+                data.bodyId = obj["15"];
+                data.topsId = obj["16"];
+                data.topsIconId = obj["17"];
+                data.pantsId = obj["18"];
+                data.shoesId = obj["19"];
+                data.browId = obj["20"];
+                data.eyeId = obj["21"];
+                data.noseId = obj["22"];
+                data.mouthId = obj["23"];
+                data.featureId = obj["55"];
                 data.hairColor = new Color32((byte)(int)obj["24"], (byte)(int)obj["25"], (byte)(int)obj["26"], 255);
                 data.bodyColor = new Color32((byte)(int)obj["27"], (byte)(int)obj["28"], (byte)(int)obj["29"], 255);
                 data.color = new Color32((byte)(int)obj["30"], (byte)(int)obj["31"], (byte)(int)obj["32"], 255);
-                data.mapX = (float)obj["64"];
-                data.mapY = (float)obj["65"];
+                data.mapX = obj["64"];
+                data.mapY = obj["65"];
             }
             else if (itemData.scriptType == 123)
             {
-                data.intParam1 = (int)obj["59"];
-                data.headId = (int)obj["13"];
-                data.topsId = (int)obj["16"];
-                data.bodyId = (int)obj["15"];
-                data.browId = (int)obj["20"];
-                data.eyeId = (int)obj["21"];
-                data.noseId = (int)obj["22"];
-                data.mouthId = (int)obj["23"];
-                data.featureId = (int)obj["55"];
+                data.intParam1 = obj["59"];
+                data.headId = obj["13"];
+                data.topsId = obj["16"];
+                data.bodyId = obj["15"];
+                data.browId = obj["20"];
+                data.eyeId = obj["21"];
+                data.noseId = obj["22"];
+                data.mouthId = obj["23"];
+                data.featureId = obj["55"];
                 data.bodyColor = new Color32((byte)(int)obj["27"], (byte)(int)obj["28"], (byte)(int)obj["29"], 255);
                 data.color = new Color32((byte)(int)obj["30"], (byte)(int)obj["31"], (byte)(int)obj["32"], 255);
             }
@@ -3717,8 +3713,8 @@ namespace Game.Component
             else if (itemData.scriptType == 198)
             {
                 data.pixels = obj["61"];
-                data.intParam1 = (int)obj["59"];
-                data.intParam2 = (int)obj["60"];
+                data.intParam1 = obj["59"];
+                data.intParam2 = obj["60"];
             }
             else if (itemData.scriptType == 3)
             {
@@ -3726,30 +3722,30 @@ namespace Game.Component
             }
             else if(itemData.scriptType == 8)
             {
-                data.modelX = (float)obj["34"];
+                data.modelX = obj["34"];
             }
             else if (itemData.scriptType == 17 || itemData.scriptType == 43 || itemData.scriptType == 191 || itemData.scriptType == 21 || itemData.scriptType == 178 || itemData.scriptType == 220)
             {
-                data.intParam1 = (int)obj["59"];
+                data.intParam1 = obj["59"];
             }
             else if (itemData.scriptType == 14)
             {
-                data.topsIconId = (int)obj["17"];
+                data.topsIconId = obj["17"];
             }
             else if (itemData.scriptType == 20 || itemData.scriptType==107 || itemData.scriptType==265)
             {
-                data.intParam1 = (int)obj["59"];
-                data.intParam2 = (int)obj["60"];
+                data.intParam1 = obj["59"];
+                data.intParam2 = obj["60"];
             }
             else if (itemData.scriptType == 22 || itemData.scriptType==71 || itemData.scriptType==72 || itemData.scriptType==74|| itemData.scriptType == 100 || itemData.scriptType == 126)
             {
-                data.modelX = (float)obj["34"];
-                data.modelY = (float)obj["39"];
+                data.modelX = obj["34"];
+                data.modelY = obj["39"];
             }
             else if (itemData.scriptType == 24)
             {
-                data.intParam1 = (int)obj["59"];
-                data.intParam2 = (int)obj["60"];
+                data.intParam1 = obj["59"];
+                data.intParam2 = obj["60"];
                 data.bodyColor = new Color32((byte)(int)obj["27"], (byte)(int)obj["28"], (byte)(int)obj["29"], 255);
                 data.color = new Color32((byte)(int)obj["30"], (byte)(int)obj["31"], (byte)(int)obj["32"], 255);
             }
@@ -3767,25 +3763,25 @@ namespace Game.Component
             }
             else if (itemData.scriptType == 67 || itemData.scriptType == 268)
             {
-                data.browId = (int)obj["20"];
-                data.eyeId = (int)obj["21"];
-                data.noseId = (int)obj["22"];
-                data.mouthId = (int)obj["23"];
-                data.featureId = (int)obj["55"];
+                data.browId = obj["20"];
+                data.eyeId = obj["21"];
+                data.noseId = obj["22"];
+                data.mouthId = obj["23"];
+                data.featureId = obj["55"];
             }
             else if (itemData.scriptType == 93 || itemData.scriptType == 264 || itemData.scriptType==144 || itemData.scriptType==160 || itemData.scriptType == 167 || itemData.scriptType == 207 || itemData.scriptType == 211 || itemData.scriptType == 257)
             {
-                data.floatParam1 = (float)obj["62"];
+                data.floatParam1 = obj["62"];
             }
             else if (itemData.scriptType == 36 || itemData.scriptType == 251)
             {
-                data.floatParam1 = (float)obj["62"];
+                data.floatParam1 = obj["62"];
                 data.bodyColor = new Color32((byte)(int)obj["27"], (byte)(int)obj["28"], (byte)(int)obj["29"], 255);
             }
             else if (itemData.scriptType == 108)
             {
-                data.floatParam1 = (float)obj["62"];
-                data.floatParam2 = (float)obj["63"];
+                data.floatParam1 = obj["62"];
+                data.floatParam2 = obj["63"];
             }
             else if (itemData.scriptType == 250)
             {
@@ -3835,110 +3831,109 @@ namespace Game.Component
             for (int i = 0; i < datas.Length ; i++)
             {
                 string[] data = datas[i].Split(',');
-                ChildNodeData data2 = new ChildNodeData(uint.Parse(data[0]), int.Parse(data[1]));
-                list.Add(data2);
+                list.Add(new ChildNodeData(uint.Parse(data[0]), int.Parse(data[1])));
             }
             return list;
         }
 
         public static ItemArchiveData CreateBasicData(ItemData itemData, int layer, float x, float y, bool needNodes = false)
         {
-            ItemArchiveData before = new ItemArchiveData();
-            before.index = 0;
-            before.x = x;
-            before.y = y;
-            before.layer = layer;
-            before.dirX = itemData.dirX;
-            before.itemData = itemData;
-            before.forceStand = itemData.forceStand;
-            before.state = itemData.state;
+            ItemArchiveData data = new ItemArchiveData();
+            data.index = 0;
+            data.x = x;
+            data.y = y;
+            data.layer = layer;
+            data.dirX = itemData.dirX;
+            data.itemData = itemData;
+            data.forceStand = itemData.forceStand;
+            data.state = itemData.state;
             if (itemData.floatType == 2)
             {
-                before.waterHeight = itemData.floatWaterHeight;
-                before.floatY = itemData.floatWaterHeight;
-                before.waterY = itemData.floatWaterHeight;
+                data.waterHeight = itemData.floatWaterHeight;
+                data.floatY = itemData.floatWaterHeight;
+                data.waterY = itemData.floatWaterHeight;
             }
             if (itemData.scriptType == 1)
             {
-                before.headId = itemData.headId;
-                before.hairId = itemData.hairId;
-                before.bodyId = itemData.bodyId;
-                before.topsId = itemData.topsId;
-                before.topsIconId = itemData.topsIconId;
-                before.pantsId = itemData.pantsId;
-                before.shoesId = itemData.shoesId;
-                before.browId = itemData.browId;
-                before.eyeId = itemData.eyeId;
-                before.noseId = itemData.noseId;
-                before.mouthId = itemData.mouthId;
-                before.featureId = itemData.featureId;
-                before.hairColor = itemData.hairColor;
-                before.bodyColor = itemData.bodyColor;
-                before.mapX = x;
-                before.mapY = y;
+                data.headId = itemData.headId;
+                data.hairId = itemData.hairId;
+                data.bodyId = itemData.bodyId;
+                data.topsId = itemData.topsId;
+                data.topsIconId = itemData.topsIconId;
+                data.pantsId = itemData.pantsId;
+                data.shoesId = itemData.shoesId;
+                data.browId = itemData.browId;
+                data.eyeId = itemData.eyeId;
+                data.noseId = itemData.noseId;
+                data.mouthId = itemData.mouthId;
+                data.featureId = itemData.featureId;
+                data.hairColor = itemData.hairColor;
+                data.bodyColor = itemData.bodyColor;
+                data.mapX = x;
+                data.mapY = y;
             }
             else if (itemData.scriptType == 123)
             {
-                before.headId = itemData.headId;
-                before.bodyId = itemData.bodyId;
-                before.topsId = itemData.topsId;
-                before.browId = itemData.browId;
-                before.eyeId = itemData.eyeId;
-                before.noseId = itemData.noseId;
-                before.mouthId = itemData.mouthId;
-                before.featureId = itemData.featureId;
-                before.bodyColor = itemData.bodyColor;
+                data.headId = itemData.headId;
+                data.bodyId = itemData.bodyId;
+                data.topsId = itemData.topsId;
+                data.browId = itemData.browId;
+                data.eyeId = itemData.eyeId;
+                data.noseId = itemData.noseId;
+                data.mouthId = itemData.mouthId;
+                data.featureId = itemData.featureId;
+                data.bodyColor = itemData.bodyColor;
             }
             else if (itemData.scriptType == 2)
             {
-                before.pixels = null;
-                before.color = itemData.color;
+                data.pixels = null;
+                data.color = itemData.color;
             }
             else if (itemData.scriptType == 3)
             {
-                before.color = itemData.color;
+                data.color = itemData.color;
             }
             else if (itemData.scriptType == 14)
             {
-                before.topsIconId = itemData.topsIconId;
+                data.topsIconId = itemData.topsIconId;
             }
             else if (itemData.scriptType == 20)
             {
-                before.intParam1 = 0;
-                before.intParam2 = 1;
+                data.intParam1 = 0;
+                data.intParam2 = 1;
             }
             else if (itemData.scriptType == 24)
             {
-                before.bodyColor = itemData.bodyColor;
-                before.color = itemData.color;
-                before.intParam1 = itemData.tyreId;
-                before.intParam2 = itemData.tyreId;
+                data.bodyColor = itemData.bodyColor;
+                data.color = itemData.color;
+                data.intParam1 = itemData.tyreId;
+                data.intParam2 = itemData.tyreId;
             }
             else if (itemData.scriptType == 67 || itemData.scriptType == 268)
             {
-                before.browId = 4;
-                before.eyeId = 2;
-                before.noseId = 3;
-                before.mouthId = 8;
-                before.featureId = 6;
+                data.browId = 4;
+                data.eyeId = 2;
+                data.noseId = 3;
+                data.mouthId = 8;
+                data.featureId = 6;
             }
             else if (itemData.scriptType == 135)
             {
-                before.bodyColor = itemData.bodyColor;
-                before.floatParam1 = 0.5f;
+                data.bodyColor = itemData.bodyColor;
+                data.floatParam1 = 0.5f;
             }
             else if (itemData.scriptType == 144 || itemData.scriptType == 36)
             {
                 if (itemData.parmsVal != null)
                 {
-                    before.floatParam1 = float.Parse(itemData.parmsVal[0]);
+                    data.floatParam1 = float.Parse(itemData.parmsVal[0]);
                 }
             }
             else if (itemData.scriptType == 266)
             {
-                before.hairColor = itemData.hairColor;
+                data.hairColor = itemData.hairColor;
             }
-            return before;
+            return data;
         }
     }
 }
