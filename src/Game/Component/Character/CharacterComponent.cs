@@ -70,8 +70,7 @@ namespace Game.Component.Character
         {
             if (copy != null)
             {
-                SpriteRenderer copySpriteRenderer = copy.GetComponent<SpriteRenderer>();
-                ChangeSprite(spriteRenderer, copySpriteRenderer);
+                ChangeSprite(spriteRenderer, copy.GetComponent<SpriteRenderer>());
             }
             else
             {

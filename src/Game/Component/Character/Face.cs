@@ -193,7 +193,7 @@ namespace Game.Component.Character
             if (id == 0)
             {
                 browId = 0;
-                browSprites[0] = new FaceSpriteData(null, 0, 0);
+                browSprites[(int)BrowState.Normal] = new FaceSpriteData(null, 0, 0);
                 ResetBrow();
                 return;
             }
@@ -204,7 +204,7 @@ namespace Game.Component.Character
                 {
                     this.browId = id;
                     Sprite sprite = AssetBundleManager.Instance.GetFaceSprite(data.sprite);
-                    browSprites[0] = new FaceSpriteData(sprite, data.spriteX, data.spriteY);
+                    browSprites[(int)BrowState.Normal] = new FaceSpriteData(sprite, data.spriteX, data.spriteY);
                     if(browSprites[(int)BrowState.Ill] == null)
                     {
                         BodyData browIllData = SceneModel.Instance.GetBodyData("browIll");
@@ -237,7 +237,7 @@ namespace Game.Component.Character
             }
             else if (isIll)
             {
-                ChangeSprite(browSprite, browSprites[1].sprite, browSprites[1].x, browSprites[1].y);
+                ChangeSprite(browSprite, browSprites[(int)BrowState.Ill].sprite, browSprites[(int)BrowState.Ill].x, browSprites[(int)BrowState.Ill].y);
             }
             else
             {
@@ -249,7 +249,7 @@ namespace Game.Component.Character
             if (id == 0)
             {
                 eyeId = 0;
-                eyeSprites[0] = new FaceSpriteData(null, 0, 0);
+                eyeSprites[(int)EyeState.Normal] = new FaceSpriteData(null, 0, 0);
                 ResetEye();
                 return;
             }
@@ -260,7 +260,7 @@ namespace Game.Component.Character
                 {
                     this.eyeId = id;
                     Sprite sprite = AssetBundleManager.Instance.GetFaceSprite(data.sprite);
-                    eyeSprites[0] = new FaceSpriteData(sprite, data.spriteX, data.spriteY);
+                    eyeSprites[(int)EyeState.Normal] = new FaceSpriteData(sprite, data.spriteX, data.spriteY);
 
                     if(eyeSprites[(int)EyeState.Close] == null)
                     {
@@ -310,7 +310,7 @@ namespace Game.Component.Character
             }
             else if (isIll)
             {
-                ChangeSprite(eyeSprite, eyeSprites[3].sprite, eyeSprites[3].x, eyeSprites[3].y);
+                ChangeSprite(eyeSprite, eyeSprites[(int)EyeState.Ill].sprite, eyeSprites[(int)EyeState.Ill].x, eyeSprites[(int)EyeState.Ill].y);
             }
             else
             {
@@ -331,8 +331,7 @@ namespace Game.Component.Character
                 if (this.noseId != id)
                 {
                     this.noseId = id;
-                    Sprite sprite = AssetBundleManager.Instance.GetFaceSprite(data.sprite);
-                    ChangeSprite(noseSprite, sprite, data.spriteX, data.spriteY);
+                    ChangeSprite(noseSprite, AssetBundleManager.Instance.GetFaceSprite(data.sprite), data.spriteX, data.spriteY);
                 }
             }
         }
@@ -342,7 +341,7 @@ namespace Game.Component.Character
             if(id == 0)
             {
                 mouthId = 0;
-                mouthSprites[0] = new FaceSpriteData(null, 0, 0);
+                mouthSprites[(int)MouthState.Normal] = new FaceSpriteData(null, 0, 0);
                 ResetMouth();
                 return;
             }
@@ -353,18 +352,18 @@ namespace Game.Component.Character
                 {
                     this.mouthId = id;
                     Sprite sprite = AssetBundleManager.Instance.GetFaceSprite(data.sprite);
-                    mouthSprites[0] = new FaceSpriteData(sprite, data.spriteX, data.spriteY);
-                    if(mouthSprites[1] == null)
+                    mouthSprites[(int)MouthState.Normal] = new FaceSpriteData(sprite, data.spriteX, data.spriteY);
+                    if(mouthSprites[(int)MouthState.Open] == null)
                     {
                         BodyData mouthOpenData = SceneModel.Instance.GetBodyData("mouthOpen");
                         Sprite openSprite = AssetBundleManager.Instance.GetFaceSprite(mouthOpenData.sprite);
-                        mouthSprites[1] = new FaceSpriteData(openSprite, mouthOpenData.spriteX, mouthOpenData.spriteY);
+                        mouthSprites[(int)MouthState.Open] = new FaceSpriteData(openSprite, mouthOpenData.spriteX, mouthOpenData.spriteY);
                     }
-                    if(mouthSprites[2] == null)
+                    if(mouthSprites[(int)MouthState.Ill] == null)
                     {
                         BodyData mouthIllData = SceneModel.Instance.GetBodyData("mouthIll");
                         Sprite illSprite = AssetBundleManager.Instance.GetFaceSprite(mouthIllData.sprite);
-                        mouthSprites[2] = new FaceSpriteData(illSprite, mouthIllData.spriteX, mouthIllData.spriteY);
+                        mouthSprites[(int)MouthState.Ill] = new FaceSpriteData(illSprite, mouthIllData.spriteX, mouthIllData.spriteY);
                     }
                     ResetMouth();
                 }
@@ -388,7 +387,7 @@ namespace Game.Component.Character
             }
             else if (isIll && mouthState == MouthState.Normal)
             {
-                ChangeSprite(mouthSprite, mouthSprites[2].sprite, mouthSprites[2].x, mouthSprites[2].y);
+                ChangeSprite(mouthSprite, mouthSprites[(int)MouthState.Ill].sprite, mouthSprites[(int)MouthState.Ill].x, mouthSprites[(int)MouthState.Ill].y);
             }
             else
             {
@@ -409,8 +408,7 @@ namespace Game.Component.Character
                 if (this.featureId != id)
                 {
                     this.featureId = id;
-                    Sprite sprite = AssetBundleManager.Instance.GetFaceSprite(data.sprite);
-                    ChangeSprite(featureSprite, sprite, data.spriteX, data.spriteY);
+                    ChangeSprite(featureSprite, AssetBundleManager.Instance.GetFaceSprite(data.sprite), data.spriteX, data.spriteY);
                 }
             }
         }

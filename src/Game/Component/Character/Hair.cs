@@ -58,8 +58,7 @@ namespace Game.Component.Character
             if (data.typeId == hairId)
                 return;
                 hairId = data.typeId;
-                Sprite hairSprite = AssetBundleManager.Instance.GetHairSprite(data.sprite);
-            spriteRenderer.sprite = hairSprite;
+            spriteRenderer.sprite = AssetBundleManager.Instance.GetHairSprite(data.sprite);
             XHTransform.SetLocalXY(spriteRenderer.transform, data.spriteX, data.spriteY);
             hairHeight = spriteRenderer.transform.localPosition.y + spriteRenderer.bounds.size.y / 2;
         }

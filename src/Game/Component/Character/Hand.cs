@@ -265,13 +265,13 @@ namespace Game.Component.Character
                 {
                     if(dir == Dir.Left)
                     {
-                        SetUpperAngle(FOLLOW_ITEM_MOVE_SPEED);
+                        SetUpperAngle(90f);
                         lowerArm.localEulerAngles = new Vector3(0, 0, 100f);
                         lowerArm.localScale = new Vector3(1f, 1f, 1f);
                     }
                     else 
                     {
-                        SetUpperAngle(POWER_FACTOR);
+                        SetUpperAngle(20f);
                         lowerArm.localEulerAngles = new Vector3(0, 0, 0);
                     }
                 }
@@ -279,12 +279,12 @@ namespace Game.Component.Character
                 {
                     if(dir == Dir.Left)
                     {
-                        SetUpperAngle(POWER_FACTOR);
+                        SetUpperAngle(20f);
                         lowerArm.localEulerAngles = new Vector3(0, 0, 0);
                     }
                     else 
                     {
-                        SetUpperAngle(FOLLOW_ITEM_MOVE_SPEED);
+                        SetUpperAngle(90f);
                         lowerArm.localEulerAngles = new Vector3(0, 0, 100f);
                         lowerArm.localScale = new Vector3(1f, 1f, 1f);
                     }
@@ -321,7 +321,7 @@ namespace Game.Component.Character
             lowerArm.localScale = new Vector3(-1f, 1f, 1f);
 
             normalUpperAngle = TAKE_UPPER_ANGELE;
-            minUpperAngle = POWER_FACTOR;
+            minUpperAngle = 20f;
             maxUpperAngle = 60f;
         }
 

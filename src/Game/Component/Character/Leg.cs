@@ -176,7 +176,6 @@ namespace Game.Component.Character
             isHideShoes = val;
 
             XHTransform.SetObjectActive(shoes.Find("Sprite"), !isHideShoes);
-            XHTransform.SetObjectActive(shoes.Find("Sprite"), !isHideShoes);
         }
 
         /// <summary>

@@ -486,8 +486,7 @@ namespace Game.Main.Model
             {
                 if (mapId != kvp.Key && kvp.Value != null)
                 {
-                    List<ItemArchiveData> value = kvp.Value;
-                    if (CheckRedundantDataInList(index, type, relateIndex, value))
+                    if (CheckRedundantDataInList(index, type, relateIndex, kvp.Value))
                     {
                         return;
                     }
@@ -518,16 +517,16 @@ namespace Game.Main.Model
         {
             for (int i = 0; i < dataList.Count; i++)
             {
-                ItemArchiveData kvp = dataList[i];
-                if (kvp.index == index)
+                ItemArchiveData data = dataList[i];
+                if (data.index == index)
                 {
                     if (type == RedundantData.DataType.CreateIndex)
                     {
-                        kvp.createIndexs.Remove(relateIndex);
+                        data.createIndexs.Remove(relateIndex);
                     }
                     else if (type == RedundantData.DataType.ParentIndex)
                     {
-                        kvp.createParentIndex = 0;
+                        data.createParentIndex = 0;
                     }
                     return true;
                 }
@@ -542,9 +541,9 @@ namespace Game.Main.Model
         public void SaveArchiveData(int mapId, List<BaseItem> items, float cameraX, uint maxItemIndex)
         {
             //检查scriptType是否重复的物件
-            bool monopolyLayerElevator = false;
-            bool monopolyLayerEstateCar = false;
-            bool monopolyLayerCableCar = false;
+            bool isElevatorExist = false;
+            bool isEstateCarExist = false;
+            bool isCableCarExist = false;
             for (int i = 0; i < items.Count; i++)
             {
                 BaseItem obj = items[i];
@@ -556,19 +555,19 @@ namespace Game.Main.Model
                         LoadArchiveData();
                         return;
                     }
-                    if (monopolyLayerElevator == false && obj.itemData.scriptType == 73)
+                    if (!isElevatorExist && obj.itemData.scriptType == 73)
                     {
-                        monopolyLayerElevator = true;
+                        isElevatorExist = true;
                     }
 
-                    if (monopolyLayerEstateCar == false && obj.itemData.scriptType == 153)
+                    if (!isEstateCarExist && obj.itemData.scriptType == 153)
                     {
-                        monopolyLayerEstateCar = true;
+                        isEstateCarExist = true;
                     }
 
-                    if (monopolyLayerCableCar == false && obj.itemData.scriptType == 185)
+                    if (!isCableCarExist && obj.itemData.scriptType == 185)
                     {
-                        monopolyLayerCableCar = true;
+                        isCableCarExist = true;
                     }
                     obj.CheckCanPutOtherScene();
                 }
@@ -598,15 +597,15 @@ namespace Game.Main.Model
                 }
                 else
                 {
-                    if (monopolyLayerElevator && item.archiveData.mapId == 101)
+                    if (isElevatorExist && item.archiveData.mapId == 101)
                     {
                         elevatorJsonArr.Add(jsonObj);
                     }
-                    else if (monopolyLayerEstateCar && item.archiveData.mapId == 102)
+                    else if (isEstateCarExist && item.archiveData.mapId == 102)
                     {
                         estateCarJsonArr.Add(jsonObj);
                     }
-                    else if (monopolyLayerCableCar && item.archiveData.mapId == 103)
+                    else if (isCableCarExist && item.archiveData.mapId == 103)
                     {
                         cableCarJsonArr.Add(jsonObj);
                     }
@@ -640,8 +639,8 @@ namespace Game.Main.Model
             foreach (KeyValuePair<int, float> kvp in mapBasicData)
             {
                 JSONObject jsonObjTmp = new JSONObject();
-                jsonObjTmp[MAP_ID] = (kvp.Key);
-                jsonObjTmp[CAMERA_X] = (kvp.Value);
+                jsonObjTmp[MAP_ID] = kvp.Key;
+                jsonObjTmp[CAMERA_X] = kvp.Value;
                 mapBasicDataArr.Add(jsonObjTmp);
             }
 
@@ -665,7 +664,7 @@ namespace Game.Main.Model
                 }
             }
 
-            if (!monopolyLayerElevator)
+            if (!isElevatorExist)
             {
                 for (int j = 0; j < elevatorData.Count; j++)
                 {
@@ -675,7 +674,7 @@ namespace Game.Main.Model
                 }
             }
 
-            if (!monopolyLayerEstateCar)
+            if (!isEstateCarExist)
             {
                 for (int j = 0; j < estateCarData.Count; j++)
                 {
@@ -685,7 +684,7 @@ namespace Game.Main.Model
                 }
             }
 
-            if (!monopolyLayerCableCar)
+            if (!isCableCarExist)
             {
                 for (int j = 0; j < cableCarData.Count; j++)
                 {
@@ -739,7 +738,7 @@ namespace Game.Main.Model
         private JSONObject GenerateMapJson(string key, JSONArray data)
         {
             JSONObject mapDataTmpJsonObj = new JSONObject();
-            mapDataTmpJsonObj["key"] = (key).ToString();
+            mapDataTmpJsonObj["key"] = key;
             mapDataTmpJsonObj["data"] = data;
             return mapDataTmpJsonObj;
         }
@@ -753,11 +752,10 @@ namespace Game.Main.Model
             mapsData.Clear();
             if (bytes != null)
             {
-                string json = Compressor.UnCompress(bytes);
-                JSONNode jSONNode = JSONNode.Parse(json);
-                if (jSONNode != null)
+                JSONNode rootNode = JSONNode.Parse(Compressor.UnCompress(bytes));
+                if (rootNode != null)
                 {
-                    JSONObject archiveJson = jSONNode.AsObject;
+                    JSONObject archiveJson = rootNode.AsObject;
 
                     JSONNode mapsNode = archiveJson["mapsData"];
                     if (mapsNode != null)
@@ -813,7 +811,7 @@ namespace Game.Main.Model
             }
             node = archiveJson["mapBasicDataJson"];
             mapBasicData.Clear();
-            maxItemIndex = 1000;
+            maxItemIndex = MIN_INDEX;
             if (node != null)
             {
                 JSONObject mapBasicDataJson = node.AsObject;

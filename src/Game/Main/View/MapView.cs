@@ -91,9 +91,9 @@ namespace Game.Main.View {
             this.btnReset = this.GetChild("BtnReset").gameObject;
             this.btnResetIcon = this.GetChild("BtnReset/Icon");
             this.btnResetBG = this.GetChild("BtnReset/FillBG").GetComponent<Image>();
-            UIEventSystem.Get(this.btnReset).AddEventListener(EventTriggerType.PointerDown, new UnityEngine.Events.UnityAction<BaseEventData>(this.OnBtnResetDown));
-            UIEventSystem.Get(this.btnReset).AddEventListener(EventTriggerType.PointerUp, new UnityEngine.Events.UnityAction<BaseEventData>(this.OnBtnResetUp));
-            UIEventSystem.Get(this.btnReset).AddEventListener(EventTriggerType.PointerExit, new UnityEngine.Events.UnityAction<BaseEventData>(this.OnBtnResetExit));
+            UIEventSystem.Get(this.btnReset).AddEventListener(EventTriggerType.PointerDown, this.OnBtnResetDown);
+            UIEventSystem.Get(this.btnReset).AddEventListener(EventTriggerType.PointerUp, this.OnBtnResetUp);
+            UIEventSystem.Get(this.btnReset).AddEventListener(EventTriggerType.PointerExit, this.OnBtnResetExit);
 
             // 灯
             this.light = this.scrollArea.Find("Light").gameObject;
@@ -161,7 +161,7 @@ namespace Game.Main.View {
                 this.IsSunVisibled(true);
                 
             }
-            float ratio = (float)Screen.width/ (float)Screen.height;
+            float ratio = (float)Screen.width/ Screen.height;
             this.leftBorad = -0.05f * ratio;
             this.rightBoard = 1f + 0.05f * ratio;
 
