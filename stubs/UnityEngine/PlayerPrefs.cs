@@ -48,8 +48,7 @@ namespace UnityEngine
 
         public static void SetInt(string key, int value)
         {
-            Store s = Values;
-            s.ints[key] = value;
+            Values.ints[key] = value;
             dirty = true;
         }
 

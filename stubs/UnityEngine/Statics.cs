@@ -107,7 +107,7 @@ namespace UnityEngine
         // where Debug's messages go; the host prints them
         public static LogCallback logMessageReceived;
 
-        private static string dataPath;
+        private static string persistentDataPathOverride;
 
         // where saves go; stand-in: settable (null = the default again), default from the environment variable
         // PROGRAM_SAVE_DIR, else ~/.local/share/Program
@@ -115,9 +115,9 @@ namespace UnityEngine
         {
             get
             {
-                if (!string.IsNullOrEmpty(dataPath))
+                if (!string.IsNullOrEmpty(persistentDataPathOverride))
                 {
-                    return dataPath;
+                    return persistentDataPathOverride;
                 }
                 string env = Environment.GetEnvironmentVariable("PROGRAM_SAVE_DIR");
                 if (!string.IsNullOrEmpty(env))
@@ -127,7 +127,7 @@ namespace UnityEngine
                 string home = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
                 return System.IO.Path.Combine(home, ".local", "share", "Program");
             }
-            set { dataPath = value; }
+            set { persistentDataPathOverride = value; }
         }
 
         // Sends OnApplicationQuit to every running script and writes PlayerPrefs, as Unity does when the player quits.

@@ -29,7 +29,7 @@ namespace Program.Tests
             base.Dispose();
         }
 
-        private static string Sprite(BaseItem item, string path)
+        private static string SpriteName(BaseItem item, string path)
         {
             return item.model.Find(path).GetComponent<SpriteRenderer>().sprite.name;
         }
@@ -67,7 +67,7 @@ namespace Program.Tests
             DragItem(seated, new Vector3(67.2f, -1.5f));
             Assert.Equal("bed1", seated.parentItem.itemData.id);
             Assert.Equal(CharacterAnimator.AnimName.LieLeft, seated.animator.animName);
-            Assert.Equal("eyeClose", Sprite(seated, "Head/Face/Eye/Sprite"));
+            Assert.Equal("eyeClose", SpriteName(seated, "Head/Face/Eye/Sprite"));
 
             CharacterItem standing = (CharacterItem)scene.GetItemById("character2");
             Camera camera = Singleton<CameraManager>.Instance.camera;
@@ -111,23 +111,23 @@ namespace Program.Tests
         {
             BaseItem character = scene.GetItemById("character2");
             ItemArchiveData looks = character.archiveData;
-            Assert.Equal("hair" + looks.hairId, Sprite(character, "Head/FrontHair/Sprite"));
-            Assert.Equal("head" + looks.headId, Sprite(character, "Head/Sprite"));
+            Assert.Equal("hair" + looks.hairId, SpriteName(character, "Head/FrontHair/Sprite"));
+            Assert.Equal("head" + looks.headId, SpriteName(character, "Head/Sprite"));
             TopsData tops = Singleton<SceneModel>.Instance.GetTopsData(looks.topsId);
-            Assert.Equal(tops.rightUpperSprite, Sprite(character, "RightHand/UpperArm/Clothing/Sprite"));
+            Assert.Equal(tops.rightUpperSprite, SpriteName(character, "RightHand/UpperArm/Clothing/Sprite"));
             PantsData pants = Singleton<SceneModel>.Instance.GetPantsData(looks.pantsId);
-            Assert.Equal(pants.rightUpperSprite, Sprite(character, "RightLeg/UpperLeg/Clothing/Sprite"));
+            Assert.Equal(pants.rightUpperSprite, SpriteName(character, "RightLeg/UpperLeg/Clothing/Sprite"));
             ShoesData shoes = Singleton<SceneModel>.Instance.GetShoesData(looks.shoesId);
-            Assert.Equal(shoes.rightSprite, Sprite(character, "RightLeg/UpperLeg/LowerLeg/Shoe/Sprite"));
+            Assert.Equal(shoes.rightSprite, SpriteName(character, "RightLeg/UpperLeg/LowerLeg/Shoe/Sprite"));
             bool blinked = false;
             for (int i = 0; i < 600 && !blinked; i++)
             {
                 PlayerLoop.RunFrame();
-                blinked = Sprite(character, "Head/Face/Eye/Sprite") == "eyeClose";
+                blinked = SpriteName(character, "Head/Face/Eye/Sprite") == "eyeClose";
             }
             Assert.True(blinked);
             PlayerLoop.RunFrames(30);
-            Assert.NotEqual("eyeClose", Sprite(character, "Head/Face/Eye/Sprite"));
+            Assert.NotEqual("eyeClose", SpriteName(character, "Head/Face/Eye/Sprite"));
 
             // a character saved with no eye blinks with no eye
             character.archiveData.eyeId = 0;

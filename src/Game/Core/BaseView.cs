@@ -18,7 +18,7 @@ namespace Game.Core
                 Debug.LogError("界面资源不存在：" + prefabPath);
                 return;
             }
-            transform = ((GameObject)Object.Instantiate(prefab)).transform;
+            transform = Object.Instantiate(prefab).transform;
             transform.SetParent(parent, false);
             OnLoaded();
         }

@@ -112,7 +112,7 @@ namespace Game.Core
 
         private void Apply(float baseZ)
         {
-            if (item != null && item)
+            if (item != null)
             {
                 Vector3 pos = item.transform.position;
                 item.transform.position = new Vector3(pos.x, pos.y, baseZ + targetZ);
@@ -121,7 +121,7 @@ namespace Game.Core
             ApplyList(behindNodes, baseZ);
             ApplyList(aheadNodes, baseZ);
             ApplyList(frontNodes, baseZ);
-            if (item != null && item)
+            if (item != null)
             {
                 item.UpdateFrontDepth();
                 item.UpdateBackDepth();

@@ -52,7 +52,7 @@ namespace Game.Manager
 
         private Transform NewInstance(Pool pool)
         {
-            Transform t = ((GameObject)Object.Instantiate(pool.prefab.gameObject)).transform;
+            Transform t = Object.Instantiate(pool.prefab.gameObject).transform;
             t.SetParent(Root);
             return t;
         }
